@@ -1,0 +1,8 @@
+using RalteLor.API.Models.Common.Responses;
+
+namespace RalteLor.API.Models.BridaTro.DemandResponse.Responses
+{
+	public class DeleteDREvent : APIResponse
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace RalteLor.API.Models.BridaTro.Device.Requests
+{
+	public class SwitchOff : BaseRequest
+	{
+	}
+}

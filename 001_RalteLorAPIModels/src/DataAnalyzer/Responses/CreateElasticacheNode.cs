@@ -1,0 +1,9 @@
+using RalteLor.API.Models.Common.Responses;
+
+namespace RalteLor.API.Models.DataAnalyzer.Responses
+{
+    /// <summary>
+    /// Reply with no data past the base response status.
+    /// </summary>
+    public class CreateElasticacheNode : APIResponse { }
+}

@@ -1,0 +1,12 @@
+using Newtonsoft.Json;
+
+namespace RalteLor.API.Models.DemandResponse.ObjectModels.GE
+{
+    public class DRMessage : BaseDRMessage
+    {
+        public DRMessage()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using Newtonsoft.Json;
+
+namespace RalteLor.API.Models.DemandResponse.ObjectModels.LGE
+{
+    public class DRUser : BaseDRUser
+    {
+    }
+}

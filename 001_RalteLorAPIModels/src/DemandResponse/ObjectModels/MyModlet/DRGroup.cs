@@ -1,0 +1,9 @@
+using Newtonsoft.Json;
+
+namespace RalteLor.API.Models.DemandResponse.ObjectModels.MyModlet
+{
+    public class DRGroup : BaseDRGroup<DRUser>
+    {
+
+    }
+}

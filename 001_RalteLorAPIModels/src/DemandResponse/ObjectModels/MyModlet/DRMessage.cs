@@ -1,0 +1,12 @@
+using Newtonsoft.Json;
+
+namespace RalteLor.API.Models.DemandResponse.ObjectModels.MyModlet
+{
+    public class DRMessage : BaseDRMessage
+    {
+        public DRMessage()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Newtonsoft.Json;
+
+namespace RalteLor.API.Models.DemandResponse.ObjectModels.Sytavio
+{
+    public class DRMessage : BaseDRMessage
+    {
+        public DRMessage()
+        {
+        }
+    }
+}

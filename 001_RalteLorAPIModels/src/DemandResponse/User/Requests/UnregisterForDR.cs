@@ -1,0 +1,11 @@
+using Newtonsoft.Json;
+using RalteLor.API.Models.DemandResponse.Common.Requests;
+
+namespace RalteLor.API.Models.DemandResponse.User.Requests
+{
+    public class UnregisterForDR : APIRequest
+    {
+        [JsonProperty("macAddress")]
+        public string MacAddress { get; set; }
+    }
+}

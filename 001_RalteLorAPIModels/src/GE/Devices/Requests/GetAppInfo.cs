@@ -1,0 +1,12 @@
+using Newtonsoft.Json;
+using RalteLor.API.Models.GE.Common.Requests;
+
+namespace RalteLor.API.Models.GE.Devices.Requests
+{
+    /// <summary>
+    /// Carries no fields.
+    /// </summary>
+    public class GetAppInfo
+    {
+    }
+}

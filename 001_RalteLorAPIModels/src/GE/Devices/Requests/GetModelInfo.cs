@@ -1,0 +1,9 @@
+namespace RalteLor.API.Models.GE.Devices.Requests
+{
+    /// <summary>
+    /// Carries no fields.
+    /// </summary>
+    public class GetModelInfo
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using RalteLor.API.Models.Common.Responses;
+
+namespace RalteLor.API.Models.MyModlet.Location.Responses
+{
+    /// <summary>
+    /// Response with no fields beyond the APIResponse base.
+    /// </summary>
+    public class Create : APIResponse
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using Newtonsoft.Json;
+using RalteLor.API.Models.Common.Responses;
+using RalteLor.API.Models.MyModlet.Messaging.ResponseModels;
+
+namespace RalteLor.API.Models.MyModlet.Messaging.Commissioning.Responses
+{
+    public class ThermostatNetworkOpenConfirm : APIResponse
+    {
+        /// <summary>
+        /// This is a field, serialised under "data".
+        /// </summary>
+        [JsonProperty("data")]
+        public ThermNwkOpenConfirmData Data;
+    }
+}

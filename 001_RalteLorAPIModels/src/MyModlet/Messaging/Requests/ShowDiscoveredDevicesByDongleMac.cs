@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+
+namespace RalteLor.API.Models.MyModlet.Messaging.Requests
+{
+    public class ShowDiscoveredDevicesByDongleMac
+    {
+        /// <summary>
+        /// The wire key "dongleMac" must match what callers send.
+        /// </summary>
+        [JsonProperty("dongleMac")]
+        public string DongleMac { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using Newtonsoft.Json;
+using RalteLor.API.Models.Common.Requests;
+
+namespace RalteLor.API.Models.MyModlet.Registration.Requests {
+    public class CheckRegistrationKey {
+        /// <summary>
+        /// The JSON key "key" is required. programName is optional and null when omitted.
+        /// </summary>
+        [JsonProperty("key"), JsonRequired]
+        public string Key;
+
+        [JsonProperty("programName")]
+        public string ProgramName;
+    }
+}

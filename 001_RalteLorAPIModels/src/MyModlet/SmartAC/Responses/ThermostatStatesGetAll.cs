@@ -1,0 +1,16 @@
+using Newtonsoft.Json;
+using System.Collections.Generic;
+using RalteLor.API.Models.Common.Responses;
+using RalteLor.API.Models.MyModlet.Commissioning.ClientModels;
+
+namespace RalteLor.API.Models.MyModlet.SmartAC.Responses
+{
+	public class ThermostatStatesGetAll : APIResponse
+	{
+		/// <summary>
+		/// Null unless it is assigned.
+		/// </summary>
+		[JsonProperty("data")]
+		public List<ClientThermostatState> Data { get; set; }
+	}
+}

@@ -1,0 +1,14 @@
+using RalteLor.API.Models.Common.Responses;
+using RalteLor.API.Models.MyModlet.Responses;
+using RalteLor.API.Models.MyModlet.WifiApi.ObjectModels;
+
+namespace RalteLor.API.Models.MyModlet.WifiApi.Requests
+{
+    /// <summary>
+    /// Asks for all thermostat on/off states queued for the dongle with this MAC.
+    /// </summary>
+    public class GetAllThermStatesForDongle : WifiApiRequest
+    {
+        public string DongleMacAddress;
+    }
+}

@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+
+namespace RalteLor.API.Models.Partners.ProgramData.Requests
+{
+    /// <summary>
+    /// Filtered by program name.
+    /// </summary>
+    public class GetDemographicData
+    {
+        [JsonProperty("programName")]
+        public string ProgramName { get; set; }
+    }
+}

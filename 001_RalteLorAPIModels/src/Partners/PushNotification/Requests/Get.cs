@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+
+namespace RalteLor.API.Models.Partners.PushNotification.Requests
+{
+    /// <summary>
+    /// Names the notification by its id.
+    /// </summary>
+    public class Get
+    {
+        [JsonProperty("id")]
+        public int Id { get; set; }
+    }
+}

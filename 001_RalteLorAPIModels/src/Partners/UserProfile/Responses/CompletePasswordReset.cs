@@ -1,0 +1,9 @@
+using RalteLor.API.Models.Common.Responses;
+
+namespace RalteLor.API.Models.Partners.UserProfile.Responses
+{
+    /// <summary>
+    /// Carries only the common APIResponse fields.
+    /// </summary>
+    public class CompletePasswordReset : APIResponse { }
+}

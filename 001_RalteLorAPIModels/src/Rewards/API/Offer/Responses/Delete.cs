@@ -1,0 +1,11 @@
+using RalteLor.API.Models.Common.Responses;
+
+namespace RalteLor.API.Models.Rewards.API.Offer.Responses
+{
+    /// <summary>
+    /// Adds nothing beyond the common response.
+    /// </summary>
+    public class Delete : APIResponse
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using RalteLor.API.Models.Common.Requests;
+
+namespace RalteLor.API.Models.SQS.Requests
+{
+	public class DeleteQueues
+	{
+		/// <summary>
+		/// Required; a body without queueBeginsWith fails deserialization.
+		/// </summary>
+		[Newtonsoft.Json.JsonProperty("queueBeginsWith"), Newtonsoft.Json.JsonRequired]
+		public string BeginsWith;
+	}
+}

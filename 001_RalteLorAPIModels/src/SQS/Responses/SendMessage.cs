@@ -1,0 +1,12 @@
+using RalteLor.API.Models.Common.Responses;
+
+namespace RalteLor.API.Models.SQS.Responses
+{
+    /// <summary>
+    /// Carries only the awsStatus set up by AWSResponse.
+    /// </summary>
+    public class SendMessage : AWSResponse
+    {
+        public SendMessage() : base() { }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using RalteLor.API.Models.Common.Requests;
+
+namespace RalteLor.API.Models.SalesForce.Requests
+{
+	public class GetByodApplianceIds
+	{
+		/// <summary>
+		/// Brand names whose appliance ids are requested.
+		/// </summary>
+		[Newtonsoft.Json.JsonProperty("brands")]
+		public List<string> Brands;
+	}
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using RalteLor.API.Models.Common.Requests;
+
+namespace RalteLor.API.Models.SalesForce.Requests
+{
+    public class GetCohortCounts
+    {
+		/// <summary>
+		/// Cohort names whose counts are requested.
+		/// </summary>
+		[Newtonsoft.Json.JsonProperty("cohorts")]
+		public List<string> Cohorts;
+    }
+}

@@ -1,0 +1,13 @@
+using RalteLor.API.Models.Common.Requests; 
+
+namespace RalteLor.API.Models.SalesForce.Requests
+{
+	public class GetSmsNotificationConsent
+	{
+		/// <summary>
+		/// Email whose consent status is looked up.
+		/// </summary>
+		[Newtonsoft.Json.JsonProperty("email")]
+		public string Email;
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+using RalteLor.Mobile.ViewModels;
+
+namespace RalteLor.Mobile.Models.MobileViewModels
+{
+	/// <summary>
+	/// Menu entry with the page type it opens.
+	/// </summary>
+	public class HomeLayoutMenuItem : SettingsListViewModel
+    {
+		public Type TargetType { get; set; }
+	}
+}

@@ -1,0 +1,150 @@
+using System.Collections.ObjectModel;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using RalteLor.API.Models;
+using Syncfusion.Licensing;
+using FFImageLoading;
+using RalteLor.Mobile.Model;
+
+namespace RalteLor.Mobile.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class App : Application
+    {
+
+         public ObservableCollection<Property> properties = new ObservableCollection<Property>();
+        public ObservableCollection<Property> listOfLocations { get; set; } = new ObservableCollection<Property>();
+
+        public App()
+        {
+            InitializeComponent();
+        }
+
+        private sealed partial class k
+        {
+            /// <summary>
+            /// Builds a header cell for a list, with a large title centred above a smaller
+            /// subtitle. The bindings resolve against the row's BindingContext, so a row object
+            /// without Title or SubTitle properties leaves that label empty.
+            /// </summary>
+            internal object LoadDataTemplate()
+            {
+                var titleLabel = new Label
+                {
+                    FontSize = 76,
+                    FontFamily = (string)Application.Current.Resources["LightFont"],
+                    TextColor = (Color)Application.Current.Resources["BrownishGray"]
+                };
+                titleLabel.SetBinding(Label.TextProperty, "Title");
+                titleLabel.HorizontalOptions = LayoutOptions.Center;
+
+                var subTitleLabel = new Label
+                {
+                    FontSize = 15,
+                    HorizontalOptions = LayoutOptions.Center
+                };
+                subTitleLabel.SetBinding(Label.TextProperty, "SubTitle");
+
+                var stack = new StackLayout
+                {
+                    Orientation = StackOrientation.Vertical,
+                    Padding = new Thickness(0, 8, 0, 32)
+                };
+                stack.Children.Add(titleLabel);
+                stack.Children.Add(subTitleLabel);
+
+                return new ViewCell
+                {
+                    Height = 160,
+                    View = stack
+                };
+            }
+        }
+
+        private sealed class MenuItemTemplate
+        {
+            internal object[] parentValues;
+            internal App root;
+
+            /// <summary>
+            /// Builds a menu row with an icon, a title and an arrow, 80 units tall. The
+            /// StartAndExpand title takes the spare width, which pushes the arrow to the right
+            /// edge.
+            /// </summary>
+            internal object LoadDataTemplate()
+            {
+                var stack = new StackLayout
+                {
+                    Orientation = StackOrientation.Horizontal,
+                    Spacing = 16,
+                    HeightRequest = 80,
+                    Padding = new Thickness(16, 0, 16, 0)
+                };
+
+                var icon = new Image { VerticalOptions = LayoutOptions.Center };
+                icon.SetBinding(Image.SourceProperty, "IconSrc");
+                stack.Children.Add(icon);
+
+                var titleLabel = new Label
+                {
+                    HorizontalOptions = LayoutOptions.StartAndExpand,
+                    VerticalOptions = LayoutOptions.Center
+                };
+                titleLabel.SetBinding(Label.TextProperty, "Title");
+                stack.Children.Add(titleLabel);
+
+                var arrow = new Image { VerticalOptions = LayoutOptions.Center };
+                arrow.SetBinding(Image.SourceProperty, "ArrowSrc");
+                stack.Children.Add(arrow);
+
+                return new ViewCell { View = stack };
+            }
+        }
+
+        private sealed class MenuItemWithoutArrowTemplate
+        {
+            internal object[] parentValues;
+            internal App root;
+
+            /// <summary>
+            /// This row has the same layout as MenuItemTemplate without the arrow image. Any change
+            /// to spacing or padding should be made in both templates so the rows stay aligned.
+            /// </summary>
+            internal object LoadDataTemplate()
+            {
+                var stack = new StackLayout
+                {
+                    Orientation = StackOrientation.Horizontal,
+                    Spacing = 16,
+                    HeightRequest = 80,
+                    Padding = new Thickness(16, 0, 16, 0)
+                };
+
+                var icon = new Image { VerticalOptions = LayoutOptions.Center };
+                icon.SetBinding(Image.SourceProperty, "IconSrc");
+                stack.Children.Add(icon);
+
+                var titleLabel = new Label
+                {
+                    HorizontalOptions = LayoutOptions.StartAndExpand,
+                    VerticalOptions = LayoutOptions.Center
+                };
+                titleLabel.SetBinding(Label.TextProperty, "Title");
+                stack.Children.Add(titleLabel);
+
+                return new ViewCell { View = stack };
+            }
+        }
+
+        private sealed partial class n
+        {
+            internal object[] parentValues;
+            internal App root;
+
+            public n()
+            {
+            }
+        }
+
+    }
+}
