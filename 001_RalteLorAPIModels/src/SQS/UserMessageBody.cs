@@ -1,5 +1,4 @@
 using System;
-using RalteLor.API.Models.Common.Requests;
 using RalteLor.API.Models.Common.Responses;
 
 namespace RalteLor.API.Models.SQS

@@ -96,6 +96,28 @@ namespace RalteLor.API.Models.Common.Errors
             { ErrorType.InternetNotAvailable, "Please check your internet connection" },
             { ErrorType.QuickKeyError, "Quick key is invalid" },
             { ErrorType.InvalidCredentials, "Incorrect username or password." },
+            { ErrorType.System, "A system error occurred" },
+            { ErrorType.TimeOut, "The request timed out" },
+            { ErrorType.DefaultFailure, "The request failed" },
+            { ErrorType.ErrorCaught, "An error occurred" },
+            { ErrorType.PasswordIncorrect, "Incorrect username or password. Please try again." },
+            { ErrorType.ServiceDown, "The service is unavailable" },
+            { ErrorType.ConnectionFailed, "Could not connect to the service" },
+            { ErrorType.GeneralUserFacingError, "Something went wrong. Please try again." },
+            { ErrorType.NullAPIResponse, "The service sent no response" },
+            { ErrorType.WebServiceResponseParse, "The service response could not be read" },
+            { ErrorType.NoUserFound, "No user was found" },
+            { ErrorType.InvalidRequestModel, "The request is incomplete" },
+            { ErrorType.InvalidQuickKey, "Quick key is invalid" },
+            { ErrorType.QuickKeyNotFound, "Quick key was not found" },
+            { ErrorType.RegistrationKeyAlreadyUsed, "This registration key has already been used" },
+            { ErrorType.LoginIncorrectTempPasswordOrEmail, "Incorrect temporary password or email" },
+            { ErrorType.RequestTimeOut, "The request timed out" },
+            { ErrorType.RequestTimedOut, "The request timed out" },
+            { ErrorType.CouldNotMakeWebRequest, "Could not make the web request" },
+            { ErrorType.NoInternetNetwork, "Please check your internet connection" },
+            { ErrorType.NoInternetConnection, "Please check your internet connection" },
+            { ErrorType.Unknown, "An unknown error occurred" },
         };
 
         /// <summary>
@@ -104,6 +126,8 @@ namespace RalteLor.API.Models.Common.Errors
         public enum ErrorType
         {
             NoError,
+            None = NoError,
+            Success = NoError,
             AmbiguousData,
             FailedToCacheData,
             IllegalOptions,
@@ -187,7 +211,29 @@ namespace RalteLor.API.Models.Common.Errors
             OfferTypeAlreadyExists,
             OfferTypeDoesNotExist,
             InternetNotAvailable,
-            QuickKeyError
+            QuickKeyError,
+            System,
+            TimeOut,
+            DefaultFailure,
+            ErrorCaught,
+            PasswordIncorrect,
+            ServiceDown,
+            ConnectionFailed,
+            GeneralUserFacingError,
+            NullAPIResponse,
+            WebServiceResponseParse,
+            NoUserFound,
+            InvalidRequestModel,
+            InvalidQuickKey,
+            QuickKeyNotFound,
+            RegistrationKeyAlreadyUsed,
+            LoginIncorrectTempPasswordOrEmail,
+            RequestTimeOut,
+            RequestTimedOut,
+            CouldNotMakeWebRequest,
+            NoInternetNetwork,
+            NoInternetConnection,
+            Unknown
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using Newtonsoft.Json;
-using RalteLor.API.Models.Common.Requests;
 
 namespace RalteLor.API.Models.MyModlet.Requests
 {

@@ -1,4 +1,3 @@
-using RalteLor.API.Models.Common.Requests;
 using RalteLor.API.Models.Common.Responses;
 
 namespace RalteLor.API.Models.SQS.Requests

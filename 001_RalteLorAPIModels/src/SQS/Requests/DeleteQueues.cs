@@ -1,4 +1,3 @@
-using RalteLor.API.Models.Common.Requests;
 
 namespace RalteLor.API.Models.SQS.Requests
 {

@@ -1,5 +1,4 @@
 using System;
-using RalteLor.API.Models.Common.Requests;
 using static System.Math;
 
 namespace RalteLor.API.Models.SWL.Testing

@@ -1,5 +1,4 @@
 using System;
-using RalteLor.API.Models.Common.Requests;
 
 namespace RalteLor.API.Models.SalesForce.Requests
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using RalteLor.API.Models.Common.Requests;
 
 namespace RalteLor.API.Models.SalesForce.Requests
 {

@@ -1,4 +1,3 @@
-using RalteLor.API.Models.Common.Requests;
 using System;
 
 namespace RalteLor.API.Models.SignupServer.Requests

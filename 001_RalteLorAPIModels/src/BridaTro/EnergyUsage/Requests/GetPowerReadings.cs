@@ -1,5 +1,4 @@
 using RalteLor.API.Models.BridaTro;
-using RalteLor.API.Models.Modlet.EnergyUsage.Requests;
 using System;
 using System.ComponentModel.DataAnnotations;
 

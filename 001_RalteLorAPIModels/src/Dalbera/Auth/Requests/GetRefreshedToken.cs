@@ -1,4 +1,3 @@
-using RalteLor.API.Models.Common.Requests;
 using System.ComponentModel.DataAnnotations;
 
 namespace RalteLor.API.Models.Dalbera.Auth.Requests

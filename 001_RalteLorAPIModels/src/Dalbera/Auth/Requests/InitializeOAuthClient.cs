@@ -1,4 +1,3 @@
-using RalteLor.API.Models.Common.Requests;
 using RalteLor.API.Models.Dalbera.Infrastructure;
 
 namespace RalteLor.API.Models.Dalbera.Auth.Requests

@@ -2,9 +2,7 @@ using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using RalteLor.API.Models.Common.Responses;
-using RalteLor.API.Models.DemandResponse.Common.Responses;
 using RalteLor.API.Models.DemandResponse.ViewModels;
-using RalteLor.API.Models.ViewModels;
 
 namespace RalteLor.API.Models.DemandResponse.Participation.Responses
 {

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using RalteLor.API.Models.DemandResponse.Common.Responses;
 using RalteLor.API.Models.Ecobee.Common.Responses;
 using RalteLor.API.Models.GE.Common.Responses;
 

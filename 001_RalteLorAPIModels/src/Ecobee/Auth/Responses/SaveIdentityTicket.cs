@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using RalteLor.API.Models.DemandResponse.Common.Responses;
 using RalteLor.API.Models.GE.Common.Responses;
-using RalteLor.API.Models.MyModlet.Common.Responses;
 
 namespace RalteLor.API.Models.Ecobee.Auth.Responses
 {

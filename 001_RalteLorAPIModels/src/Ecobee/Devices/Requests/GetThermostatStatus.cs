@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RalteLor.API.Models.DemandResponse.Common.Requests;
 using RalteLor.API.Models.Ecobee.Common;
-using RalteLor.API.Models.Ecobee.Common.Requests;
 
 namespace RalteLor.API.Models.Ecobee.Devices.Requests
 {

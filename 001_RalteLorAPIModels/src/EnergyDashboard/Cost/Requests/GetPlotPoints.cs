@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System;
-using RalteLor.API.Models.Common.Requests;
 
 namespace RalteLor.API.Models.EnergyDashboard.Cost.Requests
 {

@@ -55,11 +55,11 @@ namespace RalteLor.API.Models.MyModlet.Commissioning.ClientModels
             var localToServerUtcOffset = TimeZoneExtensions.GetServerTimeZoneUTCOffset().Subtract(modletUtcOffset);
 
             D1 = new ClientThermostattedDREvent(modletMac, nextDREM, localToServerUtcOffset, 0);
-            D2 = new ClientThermostattedDREvent(modletMac, nextDREM, localToServerUtcOffset, DREventIndex.index1);
+            D2 = new ClientThermostattedDREvent(modletMac, nextDREM, localToServerUtcOffset, DREventIndex.SecondEvent);
             if (numEvents == 4)
             {
                 D3 = new ClientThermostattedDREvent(modletMac, secondDREM, localToServerUtcOffset, 0);
-                D4 = new ClientThermostattedDREvent(modletMac, secondDREM, localToServerUtcOffset, DREventIndex.index1);
+                D4 = new ClientThermostattedDREvent(modletMac, secondDREM, localToServerUtcOffset, DREventIndex.SecondEvent);
             }
             else
             {

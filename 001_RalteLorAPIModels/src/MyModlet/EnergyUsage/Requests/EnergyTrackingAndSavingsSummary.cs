@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using RalteLor.API.Models.Common.Requests;
 
 namespace RalteLor.API.Models.MyModlet.EnergyUsage.Requests {
     public class EnergyTrackingAndSavingsSummary {

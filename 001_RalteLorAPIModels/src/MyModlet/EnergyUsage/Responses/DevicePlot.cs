@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using System.Collections.Generic;
 using RalteLor.API.Models.Common.Responses;
 using RalteLor.API.Models.MyModlet.ViewModels;
-using RalteLor.API.Models.MyModlet.ViewModels.Measures;
 
 namespace RalteLor.API.Models.MyModlet.EnergyUsage.Responses {
     public class DevicePlot {

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using RalteLor.API.Models.Common.Requests;
 using RalteLor.API.Models.MyModlet.ViewModels;
 
 namespace RalteLor.API.Models.MyModlet.Location.Requests

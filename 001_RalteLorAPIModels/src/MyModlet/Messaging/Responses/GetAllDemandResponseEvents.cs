@@ -12,6 +12,6 @@ namespace RalteLor.API.Models.MyModlet.Messaging.Responses
     public class GetAllDemandResponseEvents : APIResponse
     {
         [JsonProperty("demandResponseEvents")]
-        public List<ClientThermostattedDREventPacket> DemandResponseEvents { get; set; }
+        public List<WifiApi.ObjectModels.ClientThermostattedDREventPacket> DemandResponseEvents { get; set; }
     }
 }

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using RalteLor.API.Models.Common.Responses;
 using RalteLor.API.Models.MyModlet.ViewModels;
-using RalteLor.API.Models.MyModlet.ViewModels.Measures;
 
 namespace RalteLor.API.Models.MyModlet.RealTimeAnalytics.Responses {
     /// <summary>

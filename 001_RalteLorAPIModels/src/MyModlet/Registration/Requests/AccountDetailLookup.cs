@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using RalteLor.API.Models.Common.Requests;
 
 namespace RalteLor.API.Models.MyModlet.Registration.Requests {
     //optional-email

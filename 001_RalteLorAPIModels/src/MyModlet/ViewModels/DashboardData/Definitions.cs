@@ -21,7 +21,8 @@ namespace RalteLor.API.Models.MyModlet.ViewModels.DashboardData
 			m5023,
 
 			oldThermostat,
-			newThermostat
+			newThermostat,
+			Warrior2000
 		}
 
 		public enum CustomerType

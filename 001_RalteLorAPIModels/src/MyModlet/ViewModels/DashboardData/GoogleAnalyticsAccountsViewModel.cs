@@ -1,6 +1,6 @@
 namespace RalteLor.API.Models.MyModlet.ViewModels.DashboardData
 {
-    using Definitions;
+    using static Definitions;
     using Newtonsoft.Json;
     using System.Collections.Generic;
     using RalteLor.API.Models.MyModlet.DashboardData.GoogleAnalytics;

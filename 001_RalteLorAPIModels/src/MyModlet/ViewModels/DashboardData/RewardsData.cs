@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RalteLor.API.Models.MyModlet.Definitions;
+using static RalteLor.API.Models.MyModlet.ViewModels.DashboardData.Definitions;
 
 namespace RalteLor.API.Models.MyModlet.ViewModels.DashboardData
 {

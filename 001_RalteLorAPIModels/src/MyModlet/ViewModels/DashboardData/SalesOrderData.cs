@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System;
-using RalteLor.API.Models.MyModlet.Definitions;
 
 namespace RalteLor.API.Models.MyModlet.ViewModels.DashboardData
 {

@@ -2,7 +2,7 @@ using System;
 using Newtonsoft.Json;
 using System.Linq;
 using System.Collections.Generic;
-using RalteLor.API.Models.MyModlet.Definitions;
+using static RalteLor.API.Models.MyModlet.ViewModels.DashboardData.Definitions;
 
 namespace RalteLor.API.Models.MyModlet.ViewModels.DashboardData
 {

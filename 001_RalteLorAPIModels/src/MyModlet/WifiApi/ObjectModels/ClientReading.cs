@@ -2,8 +2,6 @@ namespace RalteLor.API.Models.MyModlet.WifiApi.ObjectModels
 {
     using System;
 
-    using RalteLor.API.Models.MyModlet.SD;
-    using RalteLor.API.Models.MyModlet.SD.Enums;
 
     /// <summary>
     /// One power reading from a modlet channel, covering a span of time.

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
-using RalteLor.API.Models.Common.Extensions;
 
 namespace RalteLor.API.Models.MyModlet.WifiApi.ObjectModels
 {

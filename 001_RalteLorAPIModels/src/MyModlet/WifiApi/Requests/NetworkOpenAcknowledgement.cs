@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using RalteLor.API.Models.MyModlet.WifiApi.ServerConfig;
 using RalteLor.API.Models.MyModlet.WifiApi.Responses;
 using RalteLor.API.Models.Common.Responses;
 using RalteLor.API.Models.MyModlet.WifiApi.ObjectModels;

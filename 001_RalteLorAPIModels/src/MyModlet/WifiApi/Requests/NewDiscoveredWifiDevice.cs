@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using RalteLor.API.Models.Common.Responses;
 using RalteLor.API.Models.MyModlet.WifiApi.ObjectModels;
 using RalteLor.API.Models.MyModlet.WifiApi.Responses;
-using RalteLor.API.Models.MyModlet.WifiApi.ServerConfig;
 
 namespace RalteLor.API.Models.MyModlet.WifiApi.Requests
 {

@@ -1,5 +1,3 @@
-using RalteLor.API.Models.MyModlet.WifiApi.ServerConfig;
-using RalteLor.API.Models.Common.Requests;
 using Newtonsoft.Json;
 
 namespace RalteLor.API.Models.MyModlet.WifiApi.Requests

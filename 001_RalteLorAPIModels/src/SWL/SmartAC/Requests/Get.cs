@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using RalteLor.API.Models.Common.Requests;
 
 namespace RalteLor.API.Models.SWL.SmartAC.Requests
 {

@@ -1,5 +1,5 @@
 using RalteLor.API.Models.Common.Errors;
-using RalteLor.API.Models.Common.Errors.Definitions;
+using static RalteLor.API.Models.Common.Errors.Definitions;
 using RalteLor.API.Models.Common.Responses;
 
 namespace RalteLor.API.Models.Rewards.API.Achievement.Responses

@@ -2,7 +2,7 @@ using RalteLor.API.Models.Common.Responses;
 
 using RalteLor.API.Models.Rewards.ViewModels;
 using RalteLor.API.Models.Common.Errors;
-using RalteLor.API.Models.Common.Errors.Definitions;
+using static RalteLor.API.Models.Common.Errors.Definitions;
 
 namespace RalteLor.API.Models.Rewards.API.Achievement.Responses
 {

@@ -1,0 +1,9 @@
+namespace RalteLor.API.Models.MyModlet.RealTimeAnalytics.DarkSkyAPI
+{
+    /// <summary>
+    /// One hour of an hourly forecast.
+    /// </summary>
+    public class HourlyForecastDataPoint
+    {
+    }
+}
