@@ -942,11 +942,30 @@ namespace RalteLor.Mobile.Droid {
 			
 			public const int welcome_background = 2131165655;
 			
+			public const int border_input = 2131165656;
+			
+			public const int border_switch_mini_thumb = 2131165657;
+			
+			public const int border_switch_mini_track = 2131165658;
+			
+			public const int border_switch_thumb = 2131165659;
+			
+			public const int border_switch_track = 2131165660;
+			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 			
 			private Drawable() {
+			}
+		}
+		
+		public partial class Layout {
+			
+			// aapt resource value: 0x7f0b0000
+			public const int Splash = 2131427328;
+			
+			private Layout() {
 			}
 		}
 	}

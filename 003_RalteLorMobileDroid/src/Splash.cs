@@ -9,7 +9,7 @@ namespace RalteLor.Mobile.Droid
     /// NoHistory drops this screen from the back stack once MainActivity opens, so Back never
     /// returns to the splash.
     /// </summary>
-    [Activity(Theme = "@style/Theme.Splash", MainLauncher = false, NoHistory = true)]
+    [Activity(Theme = "@style/Theme.Splash", MainLauncher = true, NoHistory = true)]
     public class Splash : AppCompatActivity
     {
         protected override void OnCreate(Bundle savedInstanceState)

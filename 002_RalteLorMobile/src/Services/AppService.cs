@@ -7,14 +7,13 @@ using Xamarin.Essentials;
 using RalteLor.Mobile.Models.MobileViewModels;
 using RalteLor.Mobile.Models;
 using RalteLor.Mobile.Common;
-using RalteLor.Mobile.Views.Home.Tabs.Rewards.Commissioning;
 using RalteLor.API.Models.Common.Errors;
 using RalteLor.API.Models.MyModlet.ViewModels;
 using RalteLor.API.Models.MyModlet.EnergyUsage.Requests;
 using RalteLor.API.Models.MyModlet.EnergyUsage.Responses;
 using RalteLor.API.Models.MyModlet.Account.Responses;
 using RalteLor.Mobile.Views.Home.Tabs.Devices;
-using RalteLor.API.Models.Common.Errors.Definitions;
+using static RalteLor.API.Models.Common.Errors.Definitions;
 using RalteLor.API.Models.MyModlet.DemandResponse.Responses;
 using DeviceViewModel = RalteLor.Mobile.Models.MobileViewModels.DeviceViewModel;
 

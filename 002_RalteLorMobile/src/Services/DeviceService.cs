@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 
 using RalteLor.API.Models.Common.Errors;
-using RalteLor.API.Models.Common.Errors.Definitions;
+using static RalteLor.API.Models.Common.Errors.Definitions;
 using DeviceRequests = RalteLor.API.Models.MyModlet.Device.Requests;
 using DeviceResponses = RalteLor.API.Models.MyModlet.Device.Responses;
 using SmartACRequests = RalteLor.API.Models.MyModlet.SmartAC.Requests;

@@ -2,9 +2,10 @@ using System;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using RalteLor.API.Models.Common.Errors;
-using RalteLor.API.Models.Common.Errors.Definitions;
+using static RalteLor.API.Models.Common.Errors.Definitions;
 using RalteLor.API.Models.MyModlet.EnergyUsage.Requests;
 using RalteLor.API.Models.MyModlet.EnergyUsage.Responses;
+using EnergyTrackingAndSavingsSummary = RalteLor.API.Models.MyModlet.EnergyUsage.Requests.EnergyTrackingAndSavingsSummary;
 
 namespace RalteLor.Mobile.Services
 {

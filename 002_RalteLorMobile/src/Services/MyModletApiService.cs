@@ -4,7 +4,7 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using RalteLor.API.Models.Common.Errors;
-using RalteLor.API.Models.Common.Errors.Definitions;
+using static RalteLor.API.Models.Common.Errors.Definitions;
 using RalteLor.API.Models.Common.Responses;
 using RalteLor.API.Models.MyModlet.Account.Responses;
 using RalteLor.Mobile.Common;

@@ -3,13 +3,14 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using RalteLor.API.Models.Common.Errors;
-using RalteLor.API.Models.Common.Errors.Definitions;
+using static RalteLor.API.Models.Common.Errors.Definitions;
 using RalteLor.API.Models.MyModlet.Registration.Requests;
 using RalteLor.API.Models.MyModlet.Registration.Responses;
 using Requests = RalteLor.API.Models.MyModlet.Registration.Requests;
 using Responses = RalteLor.API.Models.MyModlet.Registration.Responses;
 using UserRequests = RalteLor.API.Models.MyModlet.User.Requests;
 using UserResponses = RalteLor.API.Models.MyModlet.User.Responses;
+using AccountDetailLookup = RalteLor.API.Models.MyModlet.Registration.Responses.AccountDetailLookup;
 
 namespace RalteLor.Mobile.Services
 {

@@ -1,8 +1,7 @@
 using RalteLor.API.Models.Common.Errors;
-using RalteLor.API.Models.Common.Errors.Definitions;
+using static RalteLor.API.Models.Common.Errors.Definitions;
 using RalteLor.API.Models.Common.Responses;
 using RalteLor.Mobile.Common;
-using RalteLor.API.Models.MyModlet.Account.Enum;
 using RalteLor.API.Models.MyModlet.Account.Responses;
 using System;
 using System.Collections.Generic;

@@ -10,6 +10,7 @@ using RalteLor.API.Models.MyModlet.Schedule.Responses;
 using RalteLor.API.Models.MyModlet.User.Responses;
 using RalteLor.API.Models.MyModlet.ViewModels;
 using RalteLor.Mobile.Common;
+using GetAll = RalteLor.API.Models.MyModlet.Schedule.Responses.GetAll;
 
 namespace RalteLor.Mobile.Services
 {

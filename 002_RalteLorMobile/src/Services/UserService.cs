@@ -3,7 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using RalteLor.API.Models.Common.Errors;
-using RalteLor.API.Models.Common.Errors.Definitions;
+using static RalteLor.API.Models.Common.Errors.Definitions;
 using RalteLor.API.Models.Common.Responses;
 using RalteLor.API.Models.MyModlet.Account.Responses;
 using RalteLor.API.Models.MyModlet.User.Responses;
@@ -359,7 +359,7 @@ namespace RalteLor.Mobile.Services
         private async Task<PasswordReset> ResetPassword( UserRequests.PasswordReset request )
         {
             _appService.SetMMCredentials();
-            string json = await _appService.MyModletApiService.MakeWebRequest( MyModletRequestType.ResetPassword, requestBody: request );
+            string json = await _appService.MyModletApiService.MakeWebRequest( MyModletRequestType.ResetPassword, jsonContent: request );
 
             return JsonConvert.DeserializeObject<PasswordReset>( json );
         }
@@ -367,7 +367,7 @@ namespace RalteLor.Mobile.Services
         private async Task<PasswordUpdate> UpdatePassword( UserRequests.PasswordUpdate request )
         {
             _appService.SetMMCredentials();
-            string json = await _appService.MyModletApiService.MakeWebRequest( MyModletRequestType.UpdatePassword, requestBody: request );
+            string json = await _appService.MyModletApiService.MakeWebRequest( MyModletRequestType.UpdatePassword, jsonContent: request );
 
             return JsonConvert.DeserializeObject<PasswordUpdate>( json );
         }
@@ -375,7 +375,7 @@ namespace RalteLor.Mobile.Services
         private async Task<UpdateMobilePreferences> UpdateMobilePreferences( UserRequests.UpdateMobilePreferences request )
         {
             _appService.SetMMCredentials();
-            string json = await _appService.MyModletApiService.MakeWebRequest( MyModletRequestType.UpdateMobilePreferences, requestBody: request );
+            string json = await _appService.MyModletApiService.MakeWebRequest( MyModletRequestType.UpdateMobilePreferences, jsonContent: request );
 
             return JsonConvert.DeserializeObject<UpdateMobilePreferences>( json );
         }
@@ -383,7 +383,7 @@ namespace RalteLor.Mobile.Services
         private async Task<SavingsSettingsUpdate> UpdateUserSettings( UserRequests.SavingsSettingsUpdate request )
         {
             _appService.SetMMCredentials();
-            string json = await _appService.MyModletApiService.MakeWebRequest( MyModletRequestType.UpdateUserSettings, requestBody: request );
+            string json = await _appService.MyModletApiService.MakeWebRequest( MyModletRequestType.UpdateUserSettings, jsonContent: request );
 
             return JsonConvert.DeserializeObject<SavingsSettingsUpdate>( json );
         }
@@ -391,7 +391,7 @@ namespace RalteLor.Mobile.Services
         private async Task<UpdateSMSPreferences> UpdateSMSPreferences( UserRequests.UpdateSMSPreferences request )
         {
             _appService.SetMMCredentials();
-            string json = await _appService.MyModletApiService.MakeWebRequest( MyModletRequestType.UpdateSMSPreferences, requestBody: request );
+            string json = await _appService.MyModletApiService.MakeWebRequest( MyModletRequestType.UpdateSMSPreferences, jsonContent: request );
 
             return JsonConvert.DeserializeObject<UpdateSMSPreferences>( json );
         }

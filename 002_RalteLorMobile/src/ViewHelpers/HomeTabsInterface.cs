@@ -5,7 +5,7 @@ using System;
 using RalteLor.Mobile.Views.Home.Tabs;
 using RalteLor.Mobile.Views.Home.Tabs.Devices;
 using RalteLor.Mobile.Views.Home.Tabs.Rewards;
-using RalteLor.Mobile.Views.App;
+using static RalteLor.Mobile.Views.App;
 using Xamarin.Forms;
 
 namespace RalteLor.Mobile.ViewHelpers

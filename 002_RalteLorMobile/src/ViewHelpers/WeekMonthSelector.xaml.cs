@@ -17,6 +17,8 @@ namespace RalteLor.Mobile.ViewHelpers
         /// May stay null; the switch then only recolours itself.
         /// </summary>
         public HomeTabsInterface Page;
+        private Color _brownishGray;
+        private Color _white;
 
         public WeekMonthSelector()
         {

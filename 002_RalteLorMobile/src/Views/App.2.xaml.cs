@@ -2,22 +2,39 @@ using System.Collections.ObjectModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using RalteLor.API.Models;
+using RalteLor.Mobile.Model;
+using RalteLor.Mobile.ViewHelpers;
 using Syncfusion.Licensing;
 using FFImageLoading;
-using RalteLor.Mobile.Model;
 
 namespace RalteLor.Mobile.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class App : Application
     {
 
          public ObservableCollection<Property> properties = new ObservableCollection<Property>();
         public ObservableCollection<Property> listOfLocations { get; set; } = new ObservableCollection<Property>();
 
-        public App()
+        /// <summary>
+        /// Adds the list cell templates and the demand-response banner template to the resources:
+        /// the selector's seven row templates, the stand-alone ImageCell and DRLayout.
+        /// </summary>
+        private void LoadTemplates()
         {
-            InitializeComponent();
+            var parents = new object[] { this };
+            var imageCell = new DataTemplate(new MenuItemWithoutArrowTemplate { parentValues = parents, root = this }.LoadDataTemplate);
+            Resources["ImageCell"] = imageCell;
+            Resources["DataTemplateSelector"] = new SettingsListDataTemplate
+            {
+                HeaderCell = new DataTemplate(new k().LoadDataTemplate),
+                ImageCell = imageCell,
+                SectionCell = new DataTemplate(new MenuItemTemplate { parentValues = parents, root = this }.LoadDataTemplate),
+                RowCell = new DataTemplate(new p { parentValues = parents, root = this }.LoadDataTemplate),
+                DoubleTextCell = new DataTemplate(new n { parentValues = parents, root = this }.LoadDataTemplate),
+                DisabledImageCell = _loadDataTemplate,
+                DoubleRowTextWithColorCell = new DataTemplate(new o { parentValues = parents, root = this }.LoadDataTemplate)
+            };
+            Resources["DRLayout"] = new ControlTemplate(LoadDRLayoutTemplate);
         }
 
         private sealed partial class k

@@ -10,7 +10,6 @@ using Xamarin.Forms.Xaml;
 
 namespace RalteLor.Mobile.Views
 {
-    [XamlFilePath("Views/App.xaml")]
     public partial class App : Application
     {
         /// <summary>

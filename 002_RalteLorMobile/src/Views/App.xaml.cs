@@ -35,6 +35,7 @@ namespace RalteLor.Mobile.Views
             SyncfusionLicenseProvider.RegisterLicense("YOUR_SYNCFUSION_LICENSE_KEY");
 
             InitializeComponent();
+            LoadTemplates();
 
             _appService = new AppService();
             StatusBarService = DependencyService.Resolve<IStatusBarService>();

@@ -63,7 +63,6 @@ namespace RalteLor.Mobile.Views
                 @__Label10.SetValue(global::Xamarin.Forms.View.HorizontalOptionsProperty, global::Xamarin.Forms.LayoutOptions.End);
                 @__Label10.SetValue(global::Xamarin.Forms.View.VerticalOptionsProperty, global::Xamarin.Forms.LayoutOptions.Center);
                 @__StaticResource15.Key = "BrownishGray";
-                global::Xamarin.Forms.Xaml.StaticResourceExtension __StaticResource15 = @__StaticResource15;
                 var __valueProvider19 = new global::Xamarin.Forms.Xaml.Internals.XamlServiceProvider();
                 var __resourcesTargetProvider19 = new global::Xamarin.Forms.Xaml.Internals.SimpleValueTargetProvider(new object[]
 				{
@@ -159,7 +158,6 @@ namespace RalteLor.Mobile.Views
                 global::Xamarin.Forms.BindingBase _Binding18 = ((global::Xamarin.Forms.Xaml.IMarkupExtension<global::Xamarin.Forms.BindingBase>)@__Binding18).ProvideValue(null);
                 @__Label8.SetBinding(global::Xamarin.Forms.Label.TextProperty, _Binding18);
                 @__StaticResource19.Key = "BrownishGray";
-                global::Xamarin.Forms.Xaml.StaticResourceExtension __StaticResource19 = @__StaticResource19;
                 var __valueProvider20 = new global::Xamarin.Forms.Xaml.Internals.XamlServiceProvider();
                 var __resourcesTargetProvider20 = new global::Xamarin.Forms.Xaml.Internals.SimpleValueTargetProvider(new object[]
                 {

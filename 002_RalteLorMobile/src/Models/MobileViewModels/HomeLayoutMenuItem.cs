@@ -1,5 +1,4 @@
 using System;
-using RalteLor.Mobile.ViewModels;
 
 namespace RalteLor.Mobile.Models.MobileViewModels
 {

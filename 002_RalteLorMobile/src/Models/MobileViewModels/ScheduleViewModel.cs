@@ -35,6 +35,8 @@ namespace RalteLor.Mobile.Models.MobileViewModels
 
         public string DateStr { get; set; }
         public string DeviceListStr { get; set; }
+        public Xamarin.Forms.Color DateStrColor { get; set; }
+        public Xamarin.Forms.Color DeviceListColor { get; set; }
         public bool EnableActivatedSwitch { get; set; }
 		public bool IsActivated 
 		{

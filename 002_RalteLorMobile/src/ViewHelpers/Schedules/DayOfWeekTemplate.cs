@@ -50,7 +50,7 @@ namespace RalteLor.Mobile.ViewHelpers.Schedules
             {
                 VerticalOptions = LayoutOptions.CenterAndExpand,
                 FontSize = 13,
-                FontFamily = (OnPlatform<string>)Application.Current.Resources["SemiBoldFont"],
+                FontFamily = (string)Application.Current.Resources["SemiBoldFont"],
                 HorizontalTextAlignment = TextAlignment.Center,
                 Text = dayOfWeek
             });

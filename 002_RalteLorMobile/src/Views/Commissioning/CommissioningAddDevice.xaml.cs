@@ -13,6 +13,8 @@ using Xamarin.Forms;
 using Xamarin.Essentials;
 using System.Threading.Tasks;
 using Xamarin.Forms.Xaml;
+using SearchForWiFiModlet = RalteLor.API.Models.MyModlet.Commissioning.Responses.SearchForWiFiModlet;
+using ModletUpdate = RalteLor.API.Models.MyModlet.Commissioning.Requests.ModletUpdate;
 
 namespace RalteLor.Mobile.Views.Commissioning
 {

@@ -1,6 +1,5 @@
 using System;
 using RalteLor.Mobile.Services;
-using RalteLor.Mobile.Utility;
 using RalteLor.Mobile.Views.Home;
 using RalteLor.Mobile.Views.Home.SideNav;
 using Xamarin.Forms;

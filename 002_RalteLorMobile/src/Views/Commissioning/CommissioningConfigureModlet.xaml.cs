@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using RalteLor.Mobile.Views.Home;
-using RalteLor.Mobile.Helpers;
 using RalteLor.Mobile.Services;
 using RalteLor.API.Models.MyModlet.Commissioning.Responses;
 using RalteLor.API.Models.MyModlet.ViewModels;
@@ -13,6 +12,8 @@ using RalteLor.API.Models.MyModlet.Commissioning.ClientModels;
 using RalteLor.API.Models.MyModlet.Commissioning.Requests;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
+using SearchForWiFiModlet = RalteLor.API.Models.MyModlet.Commissioning.Responses.SearchForWiFiModlet;
+using ModletUpdate = RalteLor.API.Models.MyModlet.Commissioning.Requests.ModletUpdate;
 
 namespace RalteLor.Mobile.Views.Commissioning
 {

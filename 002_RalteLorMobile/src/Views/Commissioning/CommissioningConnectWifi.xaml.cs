@@ -2,7 +2,6 @@ using RalteLor.Mobile.Services;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using RalteLor.Mobile.Services.Log;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.Essentials;

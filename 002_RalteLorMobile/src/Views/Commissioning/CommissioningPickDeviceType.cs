@@ -6,9 +6,9 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using RalteLor.Mobile.Models.MobileViewModels;
-using RalteLor.API.Models.MyModlet.Search;
 using RalteLor.API.Models.MyModlet.ViewModels;
 using RalteLor.Mobile.Services;
+using DeviceViewModel = RalteLor.Mobile.Models.MobileViewModels.DeviceViewModel;
 
 
 

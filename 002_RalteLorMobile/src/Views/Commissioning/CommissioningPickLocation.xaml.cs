@@ -5,7 +5,6 @@ using System.Linq;
 using RalteLor.API.Models.MyModlet.ViewModels;
 using RalteLor.Mobile.Models.MobileViewModels;
 using RalteLor.Mobile.Services;
-using RalteLor.Mobile.Services.Commissioning;
 using RalteLor.Mobile.ViewHelpers;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -41,7 +40,7 @@ namespace RalteLor.Mobile.Views.Commissioning
                 LocationName = _locations.First().Name
             };
 
-            _device = new DeviceViewModel(null, newdeviceVM, null, null);
+            _device = new DeviceViewModel(null, newdeviceVM, null, null, 0);
             _device.deviceVM.LocationName = _locations.First().Name;
 
             Items = new ObservableCollection<SettingsListViewModel>();

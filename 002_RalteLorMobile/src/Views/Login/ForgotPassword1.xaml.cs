@@ -1,10 +1,8 @@
 using System;
 
 using Xamarin.Forms;
-using RalteLor.Mobile.Networking;
 using RalteLor.API.Models.Common.Errors;
 using RalteLor.Mobile.Services;
-using RalteLor.API.Models.Devices;
 using System.Net.Http;
 using System.Threading.Tasks;
 

@@ -3,13 +3,10 @@ using System.Threading.Tasks;
 using System.Collections.ObjectModel;
 using Xamarin.Forms;
 using System.Collections;
-using RalteLor.Mobile.Helpers;
 using RalteLor.Mobile.ViewHelpers;
 using Xamarin.Forms.Xaml;
 using RalteLor.API.Models.Common.Errors;
-using RalteLor.API.Clients;
 using RalteLor.Mobile.Services;
-using RalteLor.API.Interfaces.Respositories;
 
 namespace RalteLor.Mobile.Views.Registration
 {

@@ -1,4 +1,3 @@
-using RalteLor.API.Models.Enums;
 using RalteLor.Mobile.Services;
 using System;
 using System.Collections.ObjectModel;

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using RalteLor.Mobile.Helpers;
 using RalteLor.Mobile.Services;
 using Xamarin.Essentials;
 using Xamarin.Forms;

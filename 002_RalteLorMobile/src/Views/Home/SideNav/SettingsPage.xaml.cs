@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using RalteLor.API.Models.MyModlet.Devices.Responses;
 using RalteLor.API.Models.MyModlet.User.Responses;
 using RalteLor.Mobile.Services;
 
@@ -22,6 +21,8 @@ namespace RalteLor.Mobile.Views.Home.SideNav
         private bool _elecCostEditShown;
 
         private IAppService _appService;
+        private Color _selectedColor;
+        private Color _unselectedColor;
 
 		public SettingsPage(IAppService apps)
 		{

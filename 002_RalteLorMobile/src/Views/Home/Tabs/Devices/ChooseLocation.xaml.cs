@@ -6,13 +6,12 @@ using Xamarin.Forms.Xaml;
 using RalteLor.API.Models.Common.Errors;
 using RalteLor.API.Models.MyModlet;
 using RalteLor.API.Models.MyModlet.ViewModels;
-using RalteLor.API.Models.Operations;
-using RalteLor.API.Models.Operations.ViewModels;
 using RalteLor.Mobile.Common;
 using RalteLor.Mobile.Services;
 using RalteLor.Mobile.Models.MobileViewModels;
 using System.Collections.ObjectModel;
 using RalteLor.Mobile.ViewHelpers;
+using DeviceViewModel = RalteLor.Mobile.Models.MobileViewModels.DeviceViewModel;
 
 namespace RalteLor.Mobile.Views.Home.Tabs.Devices
 {

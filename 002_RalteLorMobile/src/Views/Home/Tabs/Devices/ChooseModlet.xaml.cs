@@ -10,6 +10,7 @@ using RalteLor.Mobile.Services;
 using RalteLor.Mobile.ViewHelpers;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using DeviceViewModel = RalteLor.Mobile.Models.MobileViewModels.DeviceViewModel;
 
 namespace RalteLor.Mobile.Views.Home.Tabs.Devices
 {

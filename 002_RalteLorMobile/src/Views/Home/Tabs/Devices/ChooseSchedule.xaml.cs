@@ -9,6 +9,8 @@ using RalteLor.Mobile.Common;
 using RalteLor.Mobile.ViewHelpers;
 using RalteLor.API.Models.MyModlet.ViewModels;
 using RalteLor.Mobile.Services;
+using DeviceViewModel = RalteLor.Mobile.Models.MobileViewModels.DeviceViewModel;
+using ScheduleViewModel = RalteLor.API.Models.MyModlet.ViewModels.ScheduleViewModel;
  
 namespace RalteLor.Mobile.Views.Home.Tabs.Devices
 {

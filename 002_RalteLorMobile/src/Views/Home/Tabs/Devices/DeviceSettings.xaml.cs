@@ -8,10 +8,10 @@ using RalteLor.Mobile.Common;
 using RalteLor.Mobile.ViewHelpers;
 using RalteLor.Mobile.Views.Commissioning;
 using RalteLor.Mobile.Models.MobileViewModels;
-using RalteLor.Mobile.Views.Home.Tabs.Schedule;
 using RalteLor.API.Models.Common.Errors;
 using RalteLor.API.Models.MyModlet.ViewModels;
 using System.Collections.ObjectModel;
+using DeviceViewModel = RalteLor.Mobile.Models.MobileViewModels.DeviceViewModel;
 
 namespace RalteLor.Mobile.Views.Home.Tabs.Devices
 {

@@ -8,6 +8,8 @@ using RalteLor.Mobile.Models.MobileViewModels;
 using RalteLor.Mobile.ViewHelpers;
 using RalteLor.Mobile.Services;
 using RalteLor.Mobile.Views.Home.Tabs.Schedules;
+using DeviceViewModel = RalteLor.Mobile.Models.MobileViewModels.DeviceViewModel;
+using ScheduleViewModel = RalteLor.API.Models.MyModlet.ViewModels.ScheduleViewModel;
 
 namespace RalteLor.Mobile.Views.Home.Tabs.Devices
 {

@@ -1,5 +1,4 @@
 using System;
-using RalteLor.API.Models.Response;
 using RalteLor.Mobile.Models.MobileViewModels;
 using RalteLor.Mobile.Services;
 using Xamarin.Forms;

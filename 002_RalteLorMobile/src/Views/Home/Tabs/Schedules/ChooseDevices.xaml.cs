@@ -12,6 +12,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
 using ScheduleViewModel = RalteLor.Mobile.Models.MobileViewModels.ScheduleViewModel;
+using DeviceViewModel = RalteLor.API.Models.MyModlet.ViewModels.DeviceViewModel;
 
 namespace RalteLor.Mobile.Views.Home.Tabs.Schedules
 {

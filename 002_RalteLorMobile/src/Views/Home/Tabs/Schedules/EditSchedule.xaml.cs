@@ -15,6 +15,7 @@ using RalteLor.Mobile.Services;
 using RalteLor.Mobile.ViewHelpers.Schedules;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using ScheduleViewModel = RalteLor.Mobile.Models.MobileViewModels.ScheduleViewModel;
 
 namespace RalteLor.Mobile.Views.Home.Tabs.Schedules
 {

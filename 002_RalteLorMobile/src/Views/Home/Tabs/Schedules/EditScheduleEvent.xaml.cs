@@ -4,11 +4,10 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using RalteLor.API.Models.MyModlet.DTOs.Schedules;
 using RalteLor.API.Models.MyModlet.ViewModels;
 using RalteLor.Mobile.Common;
-using RalteLor.Mobile.Controllers;
 using RalteLor.Mobile.Models.MobileViewModels;
+using ScheduleViewModel = RalteLor.Mobile.Models.MobileViewModels.ScheduleViewModel;
 
 namespace RalteLor.Mobile.Views.Home.Tabs.Schedules
 {

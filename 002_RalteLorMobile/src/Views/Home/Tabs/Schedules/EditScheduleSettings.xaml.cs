@@ -8,7 +8,6 @@ using RalteLor.Mobile.Models;
 using RalteLor.Mobile.Services;
 using RalteLor.Mobile.Models.MobileViewModels;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
-using RalteLor.Mobile.Models.SpacesModels;
 using RalteLor.Mobile.ViewHelpers;
 
 namespace RalteLor.Mobile.Views.Home.Tabs.Schedules

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using RalteLor.Mobile.Localization;
 using RalteLor.Mobile.Views.Home.Tabs.Schedules;
-using RalteLor.Mobile.Services.API;
 using RalteLor.Mobile.Models.MobileViewModels;
 using RalteLor.Mobile.Services;
 using System.Collections.ObjectModel;

@@ -1,9 +1,4 @@
 using RalteLor.API.Models;
-using RalteLor.API.Services.AccountInformation;
-using RalteLor.API.Services.DeviceInformation;
-using RalteLor.API.Services.DeviceReport;
-using RalteLor.API.Services.Instruction;
-using RalteLor.Mobile.Resx;
 using RalteLor.Mobile.ViewHelpers;
 
 using Xamarin.Essentials;

@@ -14,7 +14,7 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Summary
         /// async void so the tab can await the loads; an exception thrown after an await is not
         /// returned to any caller.
         /// </summary>
-        protected override async void OnTabAppearing()
+        public override async void OnTabAppearing()
         {
             base.OnTabAppearing();
 

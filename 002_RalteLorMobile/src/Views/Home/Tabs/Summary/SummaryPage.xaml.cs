@@ -5,7 +5,6 @@ using RalteLor.API.Models;
 using RalteLor.API.Models.MyModlet.EnergyUsage.Responses;
 using RalteLor.Mobile.ViewHelpers;
 using RalteLor.Mobile.Views.Home.Tabs.Summary;
-using RalteLor.Mobile.Views.Modlets;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -27,17 +26,6 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Summary
         {
             InitializeComponent();
             WeekMonthSelectorHeader.Page = this;
-        }
-
-        /// <summary>
-        /// The shimmer is turned on before loading and off only after the cards are filled, so the
-        /// placeholders cover the whole load.
-        /// </summary>
-        public override async void OnTabAppearing()
-        {
-            await Shimmer(true);
-            await LoadUsageAndSummaryCards();
-            await Shimmer(false);
         }
 
         public void PopulateWeeklyUsage()
