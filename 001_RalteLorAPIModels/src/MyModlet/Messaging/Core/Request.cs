@@ -31,9 +31,8 @@ namespace RalteLor.API.Models.MyModlet.Messaging.Core
         {
             StringBuilder builder = new StringBuilder();
             builder.AppendFormat("[Uid: {0}]", this.RequestUid);
-            // Inside AppendFormat "{{" means a literal brace, but in Append it stays as two
-            // characters. Output is "[Uid: ...] {{ ...; }}".
-            builder.Append(" {{");
+            // Output is "[Uid: ...] { ...; }".
+            builder.Append(" {");
             // A null list is skipped, so the output is still well formed.
             if (this.RequestedMessages != null)
             {
@@ -43,7 +42,7 @@ namespace RalteLor.API.Models.MyModlet.Messaging.Core
                     builder.AppendFormat(" {0};", message);
                 }
             }
-            builder.Append("}}");
+            builder.Append("}");
 
             return builder.ToString();
         }

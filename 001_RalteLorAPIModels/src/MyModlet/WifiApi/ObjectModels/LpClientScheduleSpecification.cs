@@ -26,8 +26,7 @@ namespace RalteLor.API.Models.MyModlet.WifiApi.ObjectModels
 
         /// <summary>
         /// Builds the key from the events in order, then the event id and index. TsMe and TsPet are
-        /// left out, and the digits are joined with no separator, so D=1,H=12 and D=11,H=2 give the
-        /// same text.
+        /// left out; ":" keeps the hour and minute apart, so 1:20 and 12:00 give different text.
         /// </summary>
         public static int GetHashCode(LpClientScheduleSpecification obj)
         {
@@ -35,7 +34,7 @@ namespace RalteLor.API.Models.MyModlet.WifiApi.ObjectModels
             foreach (LpClientScheduleEvent e in obj.ClientScheduleEvents)
             {
                 sb.Append(e.D.ToString());
-                sb.Append(e.H.ToString());
+                sb.Append(e.H.ToString() + ":");
                 sb.Append(e.M.ToString());
                 sb.Append(e.S.ToString());
             }
