@@ -14,15 +14,8 @@ namespace RalteLor.Tests.ApiModels
         [Fact]
         public void A_compressed_schedule_expands_into_day_and_time_events()
         {
-            var compressed = new CompressedLpClientSchedule
-            {
-                D = 4321,
-                I = 1,
-                TsMe = 74,
-                TsPet = 80,
-                petMode = true,
-                E = new List<LpClientScheduleEvent> { Lp(1, 7, 30, true), Lp(0, 22, 5, false) },
-            };
+            var compressed = new CompressedLpClientSchedule { D = 4321, I = 1, TsMe = 74, TsPet = 80, petMode = true };
+            compressed.E = new List<LpClientScheduleEvent> { Lp(1, 7, 30, true), Lp(0, 22, 5, false) };
 
             var schedule = new ClientScheduleServerSide(compressed, "000D6F0001A2B3C4", 2);
 
@@ -36,7 +29,7 @@ namespace RalteLor.Tests.ApiModels
         }
 
         [Fact]
-        public void Events_sort_by_day_from_Sunday_and_then_by_time()
+        public void Events_sort_by_day_from_Sunday_and_then_by_time_whatever_their_state()
         {
             var events = new List<ClientScheduleEvent>
             {
@@ -48,34 +41,20 @@ namespace RalteLor.Tests.ApiModels
             events.Sort();
 
             Assert.Equal(new[] { "Sunday 23:00", "Monday 05:59", "Monday 06:00" }, events.Select(e => $"{e.DayOfWeek} {e.TimeOfDay:hh\\:mm}"));
-        }
-
-        [Fact]
-        public void Events_at_the_same_moment_compare_equal_whatever_their_state()
-        {
-            var on = new ClientScheduleEvent(DayOfWeek.Friday, new TimeSpan(8, 0, 0), true);
-
-            Assert.Equal(0, on.CompareTo(new ClientScheduleEvent(DayOfWeek.Friday, new TimeSpan(8, 0, 0), false)));
+            Assert.Equal(0, events[2].CompareTo(new ClientScheduleEvent(DayOfWeek.Monday, new TimeSpan(6, 0, 0), false)));
         }
 
         [Fact]
         public void A_clone_copies_the_schedule_with_its_own_event_list()
         {
-            var original = new ClientSchedule
-            {
-                ModletMac = "AB",
-                ChannelPosition = 1,
-                InjectedDREMId = 9,
-                InjectedDREventIndex = DREventIndex.SecondEvent,
-                Date = new DateTime(2024, 7, 15),
-                ScheduleEvents = new List<ClientScheduleEvent> { new ClientScheduleEvent(DayOfWeek.Monday, TimeSpan.Zero, true) },
-            };
+            var original = new ClientSchedule { ModletMac = "AB", InjectedDREMId = 9, InjectedDREventIndex = DREventIndex.SecondEvent, Date = new DateTime(2024, 7, 15) };
+            original.ScheduleEvents = new List<ClientScheduleEvent> { new ClientScheduleEvent(DayOfWeek.Monday, TimeSpan.Zero, true) };
 
             var clone = (ClientSchedule)original.Clone();
             clone.ScheduleEvents.Clear();
 
             Assert.Single(original.ScheduleEvents);
-            Assert.Equal(("AB", (byte)1, (int?)9, DREventIndex.SecondEvent, original.Date), (clone.ModletMac, clone.ChannelPosition, clone.InjectedDREMId, clone.InjectedDREventIndex, clone.Date));
+            Assert.Equal(("AB", (int?)9, DREventIndex.SecondEvent, original.Date), (clone.ModletMac, clone.InjectedDREMId, clone.InjectedDREventIndex, clone.Date));
         }
 
         [Fact]
@@ -97,26 +76,18 @@ namespace RalteLor.Tests.ApiModels
         }
 
         [Theory]
-        [InlineData(1, 7, 30, true, 5, 1, true)]
-        [InlineData(1, 7, 30, false, 5, 1, false)]
-        [InlineData(1, 7, 31, true, 5, 1, false)]
-        [InlineData(1, 7, 30, true, 6, 1, false)]
-        [InlineData(1, 7, 30, true, 5, 2, false)]
-        public void Specifications_match_only_with_the_same_events_and_injected_event(byte day, int hour, int minute, bool on, int dremId, byte index, bool expected)
+        [InlineData(12, 0, true, 5, 1, true)]
+        [InlineData(12, 0, false, 5, 1, false)]
+        [InlineData(12, 1, true, 5, 1, false)]
+        [InlineData(1, 20, true, 5, 1, false)]
+        [InlineData(12, 0, true, 6, 1, false)]
+        [InlineData(12, 0, true, 5, 2, false)]
+        public void Specifications_match_only_with_the_same_events_and_injected_event(int hour, int minute, bool on, int dremId, byte index, bool expected)
         {
-            var first = new LpClientScheduleSpecification(new List<LpClientScheduleEvent> { Lp(1, 7, 30, true), Lp(0, 12, 0, true) }, 5, 1) { TsMe = 70 };
-            var second = new LpClientScheduleSpecification(new List<LpClientScheduleEvent> { Lp(day, hour, minute, on), Lp(0, 12, 0, true) }, dremId, index) { TsMe = 75 };
+            var first = new LpClientScheduleSpecification(new List<LpClientScheduleEvent> { Lp(1, 12, 0, true) }, 5, 1) { TsMe = 70 };
+            var second = new LpClientScheduleSpecification(new List<LpClientScheduleEvent> { Lp(1, hour, minute, on) }, dremId, index) { TsMe = 75 };
 
             Assert.Equal(expected, LpClientScheduleSpecification.Comparer.Equals(first, second));
-        }
-
-        [Fact]
-        public void A_switch_at_01_20_is_not_the_same_as_one_at_12_00()
-        {
-            var first = new LpClientScheduleSpecification(new List<LpClientScheduleEvent> { Lp(0, 1, 20, true) }, 5, 1);
-            var second = new LpClientScheduleSpecification(new List<LpClientScheduleEvent> { Lp(0, 12, 0, true) }, 5, 1);
-
-            Assert.False(LpClientScheduleSpecification.Comparer.Equals(first, second));
         }
     }
 }

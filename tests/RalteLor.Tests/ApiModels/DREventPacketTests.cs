@@ -13,17 +13,8 @@ namespace RalteLor.Tests.ApiModels
         {
             return new DREventModlet
             {
-                MacAddress = Mac,
-                Date = Day,
-                DREventId = id,
-                DREventTypeId = typeId,
-                StartTime1 = Day.AddHours(14),
-                EndTime1 = Day.AddHours(15),
-                StartTime2 = Day.AddHours(17),
-                EndTime2 = Day.AddHours(18),
-                UtcOffset = utcOffset,
-                Temperature = 78,
-                OnCycleLength = 10,
+                MacAddress = Mac, Date = Day, DREventId = id, DREventTypeId = typeId, UtcOffset = utcOffset, Temperature = 78, OnCycleLength = 10,
+                StartTime1 = Day.AddHours(14), EndTime1 = Day.AddHours(15), StartTime2 = Day.AddHours(17), EndTime2 = Day.AddHours(18),
             };
         }
 
@@ -38,13 +29,12 @@ namespace RalteLor.Tests.ApiModels
             var packet = new ClientThermostattedDREventPacket(Mac, Event(1234), Event(1507));
             var shift = TimeZoneExtensions.GetServerTimeZoneUTCOffset() - TimeSpan.FromHours(-7);
 
+            var slots = new[] { packet.D1, packet.D2, packet.D3, packet.D4 };
+
             Assert.Equal(4, packet.numEvents);
-            Assert.Equal(new[] { 34, 134, 7, 107 }, new[] { packet.D1, packet.D2, packet.D3, packet.D4 }.Select(e => e.EventId));
-            Assert.Equal(Day.AddHours(14) + shift, packet.D1.StartTime);
-            Assert.Equal(Day.AddHours(15) + shift, packet.D1.EndTime);
-            Assert.Equal(Day.AddHours(17) + shift, packet.D2.StartTime);
-            Assert.Equal(Day.AddHours(18) + shift, packet.D2.EndTime);
-            Assert.Equal(Day.AddHours(17) + shift, packet.D4.StartTime);
+            Assert.Equal(new[] { 34, 134, 7, 107 }, slots.Select(e => e.EventId));
+            Assert.Equal(new[] { 14, 17, 14, 17 }.Select(h => Day.AddHours(h) + shift), slots.Select(e => e.StartTime));
+            Assert.Equal(new[] { 15, 18, 15, 18 }.Select(h => Day.AddHours(h) + shift), slots.Select(e => e.EndTime));
             Assert.Equal(10, packet.D4.OnCycleLength);
         }
 
@@ -55,8 +45,7 @@ namespace RalteLor.Tests.ApiModels
 
             Assert.Equal(2, packet.numEvents);
             Assert.Equal(134, packet.D2.EventId);
-            Assert.True(IsEmpty(packet.D3));
-            Assert.True(IsEmpty(packet.D4));
+            Assert.True(IsEmpty(packet.D3) && IsEmpty(packet.D4));
         }
 
         [Theory]

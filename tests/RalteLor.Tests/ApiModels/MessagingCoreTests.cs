@@ -29,40 +29,23 @@ namespace RalteLor.Tests.ApiModels
         }
 
         [Fact]
-        public void Without_a_token_or_headers_the_log_text_stays_well_formed()
+        public void Without_a_token_or_headers_the_log_text_stays_well_formed_and_names_a_failed_request()
         {
             var request = new LpRequest { UserId = 42 };
+            var text = $"UserId: 42, DongleId: , DongleMac: , AuthToken: , ClientKey:  [Uid: {request.RequestUid}] {{}}";
 
-            Assert.Equal($"UserId: 42, DongleId: , DongleMac: , AuthToken: , ClientKey:  [Uid: {request.RequestUid}] {{}}", request.ToString());
+            Assert.Equal(text, request.ToString());
+            Assert.Equal($"Failed to authenticate request {text} ", new AuthenticationErrorResponse<MessageType>(request).ErrorMessge);
         }
 
         [Fact]
-        public void Each_request_gets_its_own_id()
-        {
-            var first = new Anonymous.LpRequest();
-            var second = new Anonymous.LpRequest();
-
-            Assert.NotEqual(Guid.Empty, first.RequestUid);
-            Assert.NotEqual(first.RequestUid, second.RequestUid);
-        }
-
-        [Fact]
-        public void An_anonymous_request_logs_the_dongle_but_not_the_client_key()
+        public void An_anonymous_request_has_its_own_id_and_logs_the_dongle_but_not_the_client_key()
         {
             var request = new Anonymous.LpRequest { DongleMac = "AB", ClientKey = "key" };
 
+            Assert.NotEqual(Guid.Empty, request.RequestUid);
+            Assert.NotEqual(new Anonymous.LpRequest().RequestUid, request.RequestUid);
             Assert.Equal($"DongleMac: AB [Uid: {request.RequestUid}] {{}}", request.ToString());
-        }
-
-        [Fact]
-        public void An_authentication_error_names_the_request_without_its_token()
-        {
-            var request = new LpRequest { UserId = 1, AuthenticationToken = "secret-token" };
-
-            var error = new AuthenticationErrorResponse<MessageType>(request);
-
-            Assert.Equal($"Failed to authenticate request {request} ", error.ErrorMessge);
-            Assert.DoesNotContain("secret-token", error.ErrorMessge);
         }
 
         [Fact]

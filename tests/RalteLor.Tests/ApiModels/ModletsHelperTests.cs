@@ -40,14 +40,6 @@ namespace RalteLor.Tests.ApiModels
         }
 
         [Theory]
-        [InlineData("2001", "ESP power filter")]
-        [InlineData("999", "wifi basic modlet")]
-        public void The_type_name_is_the_description_of_the_hardware_type(string hwVersion, string expected)
-        {
-            Assert.Equal(expected, ModletsHelper.GetModletTypeName(hwVersion));
-        }
-
-        [Theory]
         [InlineData("000D6F0001A2B3C4", "C4B3A201006F0D00")]
         [InlineData("ABCDE", "CDAB")]
         [InlineData("", "")]

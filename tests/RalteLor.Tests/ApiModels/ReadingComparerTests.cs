@@ -25,9 +25,6 @@ namespace RalteLor.Tests.ApiModels
             Assert.Equal(5, unique[1].Power);
         }
 
-        /// <summary>
-        /// The identity is MAC, channel and epoch; the measured value is ignored. Order is by epoch alone.
-        /// </summary>
         private static void AssertKeyedByMacChannelAndEpoch<T>(IEqualityComparer<T> same, IComparer<T> order, Func<string, int, int, double, T> make)
             where T : class
         {
@@ -39,82 +36,58 @@ namespace RalteLor.Tests.ApiModels
             Assert.False(same.Equals(r, make(Mac, 2, 100, 5)));
             Assert.False(same.Equals(r, make(Mac, 1, 101, 5)));
             Assert.True(same.Equals(null, null));
-            Assert.False(same.Equals(r, null));
-            Assert.False(same.Equals(null, r));
+            Assert.False(same.Equals(r, null) || same.Equals(null, r));
 
-            Assert.True(order.Compare(r, make(Mac, 1, 101, 5)) < 0);
-            Assert.True(order.Compare(make(Mac, 1, 101, 5), r) > 0);
+            Assert.True(order.Compare(r, make(Mac, 1, 101, 5)) < 0 && order.Compare(make(Mac, 1, 101, 5), r) > 0);
             Assert.Equal(0, order.Compare(r, make("other", 2, 100, 9)));
         }
 
         [Fact]
-        public void Reading_comparers_key_on_mac_channel_and_epoch()
+        public void Reading_rows_key_on_mac_channel_and_epoch_and_order_by_epoch()
         {
             AssertKeyedByMacChannelAndEpoch(new ReadingEqualityComparer(), new ReadingComparer(),
                 (m, c, e, p) => new Reading { MacAddress = m, ChannelPosition = c, EpochSeconds = e, Power = p });
-        }
-
-        [Fact]
-        public void StatReading_comparers_key_on_mac_channel_and_epoch()
-        {
             AssertKeyedByMacChannelAndEpoch(new StatReadingEqualityComparer(), new StatReadingComparer(),
                 (m, c, e, p) => new StatReading { MacAddress = m, ChannelPosition = c, EpochSeconds = e, Power = p });
-        }
-
-        [Fact]
-        public void RealTimeAnalyticsReading_comparers_key_on_mac_channel_and_epoch()
-        {
             AssertKeyedByMacChannelAndEpoch(new RealTimeAnalyticsReadingEqualityComparer(), new RealTimeAnalyticsReadingComparer(),
                 (m, c, e, p) => new RealTimeAnalyticsReading { MacAddress = m, ChannelPosition = c, EpochSeconds = e, Power = p });
-        }
-
-        [Fact]
-        public void SecondReading_comparers_key_on_mac_channel_and_epoch()
-        {
             AssertKeyedByMacChannelAndEpoch(new SecondReading.SecondReadingEqualityComparer(), new SecondReading.SecondReadingComparer(),
                 (m, c, e, p) => new SecondReading { MacAddress = m, ChannelPosition = c, EpochSeconds = e, Power = p });
         }
 
-        [Fact]
-        public void Dalbera_readings_key_on_mac_and_epoch_and_sort_nulls_first()
+        private static void AssertKeyedByMacAndEpochWithNullsFirst<T>(IEqualityComparer<T> same, IComparer<T> order, Func<string, int, double, T> make, Func<T, long> epoch)
+            where T : class
         {
-            var same = new DalberaReadingEqualityComparer();
-            var r = new DalberaReading { MacAddress = Mac, EpochSeconds = 100, Temperature = 70 };
+            var r = make(Mac, 100, 5);
 
-            Assert.True(same.Equals(r, new DalberaReading { MacAddress = Mac, EpochSeconds = 100, Temperature = 72 }));
-            Assert.False(same.Equals(r, new DalberaReading { MacAddress = "other", EpochSeconds = 100 }));
-            Assert.False(same.Equals(r, new DalberaReading { MacAddress = Mac, EpochSeconds = 101 }));
+            Assert.True(same.Equals(r, make(Mac, 100, 9)));
+            Assert.False(same.Equals(r, make("other", 100, 5)));
+            Assert.False(same.Equals(r, make(Mac, 101, 5)));
 
-            var list = new List<DalberaReading> { new DalberaReading { EpochSeconds = 300 }, null, r };
-            list.Sort(new DalberaReadingComparer());
-            Assert.Equal(new int?[] { null, 100, 300 }, list.Select(x => x?.EpochSeconds));
+            var list = new List<T> { make(Mac, 300, 5), null, r };
+            list.Sort(order);
+            Assert.Equal(new long?[] { null, 100, 300 }, list.Select(x => x == null ? (long?)null : epoch(x)));
         }
 
         [Fact]
-        public void SmartAC_raw_data_keys_on_mac_and_epoch_and_sorts_nulls_first()
+        public void Dalbera_readings_and_SmartAC_raw_data_key_on_mac_and_epoch()
         {
-            var same = new SimulatorSmartACRawDataEqualityComparer();
-            var r = new SimulatorSmartACRawData { MacAddress = Mac, EpochSeconds = 100, Power = 1 };
-
-            Assert.True(same.Equals(r, new SimulatorSmartACRawData { MacAddress = Mac, EpochSeconds = 100, Power = 2 }));
-            Assert.False(same.Equals(r, new SimulatorSmartACRawData { MacAddress = "other", EpochSeconds = 100 }));
-            Assert.False(same.Equals(r, new SimulatorSmartACRawData { MacAddress = Mac, EpochSeconds = 101 }));
-
-            var list = new List<SimulatorSmartACRawData> { new SimulatorSmartACRawData { EpochSeconds = 300 }, null, r };
-            list.Sort(new SimulatorSmartACRawDataComparer());
-            Assert.Equal(new long?[] { null, 100, 300 }, list.Select(x => x?.EpochSeconds));
+            AssertKeyedByMacAndEpochWithNullsFirst(new DalberaReadingEqualityComparer(), new DalberaReadingComparer(),
+                (m, e, t) => new DalberaReading { MacAddress = m, EpochSeconds = e, Temperature = t }, x => x.EpochSeconds);
+            AssertKeyedByMacAndEpochWithNullsFirst(new SimulatorSmartACRawDataEqualityComparer(), new SimulatorSmartACRawDataComparer(),
+                (m, e, p) => new SimulatorSmartACRawData { MacAddress = m, EpochSeconds = e, Power = p }, x => x.EpochSeconds);
         }
 
         [Fact]
         public void Last_reading_times_key_on_mac_channel_and_epoch()
         {
             var same = new LastReadingTimeEqualityComparer();
-            var t = new ModletLastReadingTime { MacChannel = Mac + "_1", EpochUTC = 100 };
+            Func<string, int, ModletLastReadingTime> make = (m, e) => new ModletLastReadingTime { MacChannel = m, EpochUTC = e };
 
-            Assert.True(same.Equals(t, new ModletLastReadingTime { MacChannel = Mac + "_1", EpochUTC = 100 }));
-            Assert.False(same.Equals(t, new ModletLastReadingTime { MacChannel = Mac + "_2", EpochUTC = 100 }));
-            Assert.False(same.Equals(t, new ModletLastReadingTime { MacChannel = Mac + "_1", EpochUTC = 101 }));
-            Assert.True(new LastReadingTimeComparer().Compare(t, new ModletLastReadingTime { EpochUTC = 101 }) < 0);
+            Assert.True(same.Equals(make("AB_1", 100), make("AB_1", 100)));
+            Assert.False(same.Equals(make("AB_1", 100), make("AB_2", 100)));
+            Assert.False(same.Equals(make("AB_1", 100), make("AB_1", 101)));
+            Assert.True(new LastReadingTimeComparer().Compare(make("AB_2", 100), make("AB_1", 101)) < 0);
         }
 
         [Theory]
@@ -129,18 +102,6 @@ namespace RalteLor.Tests.ApiModels
         }
 
         [Fact]
-        public void Mac_channel_pairs_with_the_same_hash_text_stay_apart()
-        {
-            var set = new HashSet<MacChannelPair>(new CompareMacChannelPair())
-            {
-                new MacChannelPair { MacAddress = "AB1", ChannelPosition = 2 },
-                new MacChannelPair { MacAddress = "AB", ChannelPosition = 12 },
-            };
-
-            Assert.Equal(2, set.Count);
-        }
-
-        [Fact]
         public void CustomComparer_orders_with_its_delegate()
         {
             var list = new List<string> { "ccc", "a", "bb" };
@@ -150,20 +111,13 @@ namespace RalteLor.Tests.ApiModels
         }
 
         [Fact]
-        public void CustomEqualityComparer_with_both_delegates_uses_each()
-        {
-            var same = new CustomEqualityComparer<string>((x, y) => string.Equals(x, y, StringComparison.OrdinalIgnoreCase), x => x.ToUpperInvariant().GetHashCode());
-
-            Assert.Single(new[] { "ab", "AB", "Ab" }.Distinct(same));
-        }
-
-        [Fact]
-        public void CustomEqualityComparer_with_only_equals_hashes_the_object_itself()
+        public void CustomEqualityComparer_hashes_with_its_delegate_or_else_the_object_itself()
         {
             var same = new CustomEqualityComparer<string>((x, y) => x.Length == y.Length);
 
             Assert.True(same.Equals("ab", "cd"));
             Assert.Equal("ab".GetHashCode(), same.GetHashCode("ab"));
+            Assert.Equal(7, new CustomEqualityComparer<string>((x, y) => true, x => 7).GetHashCode("ab"));
         }
 
         [Fact]

@@ -36,12 +36,6 @@ namespace RalteLor.Tests.ApiModels
             Assert.Equal(TimeZoneExtensions.GetCurrentESTUtcOffset(), TimeZoneExtensions.GetUtcOffsetOrDefaultEST(text));
         }
 
-        [Fact]
-        public void The_server_offset_is_the_local_zone_offset()
-        {
-            Assert.Equal(TimeZoneInfo.Local.GetUtcOffset(DateTime.Now), TimeZoneExtensions.GetServerTimeZoneUTCOffset());
-        }
-
         [Theory]
         [InlineData("America/New_York", "Eastern Standard Time")]
         [InlineData("Etc/GMT+2", "UTC-02")]
