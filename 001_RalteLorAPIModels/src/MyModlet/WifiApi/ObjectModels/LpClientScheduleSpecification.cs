@@ -26,20 +26,20 @@ namespace RalteLor.API.Models.MyModlet.WifiApi.ObjectModels
 
         /// <summary>
         /// Builds the key from the events in order, then the event id and index. TsMe and TsPet are
-        /// left out; ":" keeps the hour and minute apart, so 1:20 and 12:00 give different text.
+        /// left out; separators keep the numbers apart, so D=1,H=12 and D=11,H=2 give different text.
         /// </summary>
         public static int GetHashCode(LpClientScheduleSpecification obj)
         {
             var sb = new System.Text.StringBuilder();
             foreach (LpClientScheduleEvent e in obj.ClientScheduleEvents)
             {
-                sb.Append(e.D.ToString());
+                sb.Append(e.D.ToString() + ",");
                 sb.Append(e.H.ToString() + ":");
-                sb.Append(e.M.ToString());
-                sb.Append(e.S.ToString());
+                sb.Append(e.M.ToString() + ":");
+                sb.Append(e.S.ToString() + ";");
             }
 
-            sb.Append(obj.InjectedDREMId.ToString());
+            sb.Append(obj.InjectedDREMId.ToString() + ",");
             sb.Append(obj.InjectedDREventIndex.ToString());
 
             return sb.ToString().GetHashCode();
