@@ -49,12 +49,14 @@ namespace AndroidStandIn
         public Phone(string storageDirectory)
         {
             Directory.CreateDirectory(storageDirectory);
+            StorageDirectory = storageDirectory;
             PropertyStore.FilePath = Path.Combine(storageDirectory, "PropertyStore.forms");
             Current = this;
             System.Threading.SynchronizationContext.SetSynchronizationContext(Loop);
         }
 
         public MainLoop Loop { get; } = new MainLoop();
+        public string StorageDirectory { get; }
         public Application App { get; private set; }
         public Activity Activity => _activities.LastOrDefault();
         public Queue<OpenAlert> Alerts { get; } = new Queue<OpenAlert>();

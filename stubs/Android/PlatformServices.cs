@@ -92,7 +92,7 @@ namespace AndroidStandIn
 
         public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => Task.FromResult<Stream>(new MemoryStream());
 
-        public IIsolatedStorageFile GetUserStoreForApplication() => null;
+        public IIsolatedStorageFile GetUserStoreForApplication() => new DirectoryStore(Path.Combine(_phone.StorageDirectory, "store"));
 
         /// <summary>
         /// Android would hand the URI to the browser, mail or phone app; the phone records it.
@@ -200,5 +200,37 @@ namespace AndroidStandIn
             }
             return Task.CompletedTask;
         }
+    }
+
+    /// <summary>
+    /// The app's isolated storage: a folder of the phone's storage.
+    /// </summary>
+    public sealed class DirectoryStore : IIsolatedStorageFile
+    {
+        private readonly string _root;
+
+        public DirectoryStore(string root)
+        {
+            _root = root;
+            Directory.CreateDirectory(root);
+        }
+
+        private string PathOf(string path) => Path.Combine(_root, path);
+
+        public Task CreateDirectoryAsync(string path)
+        {
+            Directory.CreateDirectory(PathOf(path));
+            return Task.CompletedTask;
+        }
+
+        public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(Directory.Exists(PathOf(path)));
+
+        public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(File.Exists(PathOf(path)));
+
+        public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult((DateTimeOffset)File.GetLastWriteTimeUtc(PathOf(path)));
+
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => Task.FromResult<Stream>(File.Open(PathOf(path), mode, access));
+
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) => Task.FromResult<Stream>(File.Open(PathOf(path), mode, access, share));
     }
 }

@@ -36,9 +36,18 @@ namespace AndroidStandIn
                 sb.AppendLine($"Alert: \"{alert.Args.Title}\" {alert.Args.Message} " +
                     string.Join(" ", new[] { alert.Args.Accept, alert.Args.Cancel }.Where(b => b != null).Select(b => $"[{b}]")));
             }
-            foreach (var error in phone.Loop.Errors)
+            foreach (var thrown in phone.Loop.Errors)
             {
+                var error = thrown;
+                while (error.InnerException != null)
+                {
+                    error = error.InnerException;
+                }
                 sb.AppendLine($"!! the app threw {error.GetType().Name}: {error.Message}");
+                if (System.Environment.GetEnvironmentVariable("PHONE_TRACE") != null)
+                {
+                    sb.AppendLine(error.StackTrace);
+                }
             }
             phone.Loop.Errors.Clear();
             return sb.ToString();
@@ -80,7 +89,7 @@ namespace AndroidStandIn
             {
                 Line(sb, depth, $"Toolbar: {item.Text ?? (item.IconImageSource as FileImageSource)?.File}");
             }
-            if (page is ContentPage content)
+            if (page is ContentPage content && content.ControlTemplate == null)
             {
                 DumpView(content.Content, sb, depth);
             }

@@ -66,7 +66,7 @@ namespace AndroidStandIn
                 case ViewCell cell:
                     children = new Element[] { cell.View };
                     break;
-                case ContentPage page:
+                case ContentPage page when page.ControlTemplate == null:
                     children = new Element[] { page.Content };
                     break;
                 default:

@@ -28,18 +28,15 @@ namespace PhoneHost
             Defaults.RewardsBaseUrl = ServerUrl;
             Defaults.CommissioningBaseUrl = Unreachable;
             Phone = new Phone(_storage);
-            Phone.WifiChanged += ssid => Defaults.CommissioningBaseUrl = ssid != null && ssid == PlugSsid ? ServerUrl : Unreachable;
+            // A modlet in setup mode makes its own network, named "modletBN_..."; the plug's address
+            // answers only on it.
+            Phone.WifiChanged += ssid => Defaults.CommissioningBaseUrl = ssid != null && ssid.Contains("modletBN_") ? ServerUrl : Unreachable;
             Phone.Online = true;
         }
 
         public Phone Phone { get; }
         public BackendServer Backend { get; }
         public string ServerUrl { get; }
-
-        /// <summary>
-        /// The name of the plug's own Wi-Fi network: joining it makes the plug reachable.
-        /// </summary>
-        public string PlugSsid { get; set; }
 
         /// <summary>
         /// Starts the backend stand-in on a free loopback port (or uses the given server) and
@@ -49,15 +46,8 @@ namespace PhoneHost
         {
             var backend = server == null ? BackendServer.StartAsync(seedPath: seed).GetAwaiter().GetResult() : null;
             var session = new PhoneSession(server ?? backend.BaseUrl, backend, storage);
-            session.PlugSsid = backend?.State.PlugSsid ?? session.FetchPlugSsid();
             session.Phone.Launch(typeof(RalteLor.Mobile.Droid.MainActivity).Assembly);
             return session;
-        }
-
-        private string FetchPlugSsid()
-        {
-            using var http = new HttpClient();
-            return http.GetStringAsync(ServerUrl + "/plug/ssid").GetAwaiter().GetResult().Trim();
         }
 
         /// <summary>

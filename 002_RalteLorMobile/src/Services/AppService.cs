@@ -16,6 +16,7 @@ using RalteLor.Mobile.Views.Home.Tabs.Devices;
 using static RalteLor.API.Models.Common.Errors.Definitions;
 using RalteLor.API.Models.MyModlet.DemandResponse.Responses;
 using DeviceViewModel = RalteLor.Mobile.Models.MobileViewModels.DeviceViewModel;
+using ScheduleViewModel = RalteLor.API.Models.MyModlet.ViewModels.ScheduleViewModel;
 
 namespace RalteLor.Mobile.Services
 {

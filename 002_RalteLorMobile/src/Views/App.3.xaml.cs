@@ -1,6 +1,5 @@
 using System.Net.Http;
 using System.Net.Http.Headers;
-using FFImageLoading.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using RalteLor.API.Models;

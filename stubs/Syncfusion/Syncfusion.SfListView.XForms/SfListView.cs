@@ -12,7 +12,7 @@ namespace Syncfusion.ListView.XForms
     /// A list whose rows are built from ItemTemplate (a DataTemplateSelector is honoured), one per item of
     /// ItemsSource, with the item as BindingContext. The rows are rebuilt when ItemsSource or its collection changes.
     /// </summary>
-    public class SfListView : Layout<View>
+    public class SfListView : Grid
     {
         public static readonly BindableProperty ItemsSourceProperty = Create<IEnumerable>(nameof(ItemsSource), null,
             (b, o, n) => ((SfListView)b).OnItemsSourceChanged((IEnumerable)o, (IEnumerable)n));

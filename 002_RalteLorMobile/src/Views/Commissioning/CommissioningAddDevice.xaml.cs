@@ -15,6 +15,7 @@ using System.Threading.Tasks;
 using Xamarin.Forms.Xaml;
 using SearchForWiFiModlet = RalteLor.API.Models.MyModlet.Commissioning.Responses.SearchForWiFiModlet;
 using ModletUpdate = RalteLor.API.Models.MyModlet.Commissioning.Requests.ModletUpdate;
+using DeviceViewModel = RalteLor.API.Models.MyModlet.ViewModels.DeviceViewModel;
 
 namespace RalteLor.Mobile.Views.Commissioning
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using RalteLor.Mobile.Services;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
 
 namespace RalteLor.Mobile.Views.Commissioning.TroubleshootingPages

@@ -13,7 +13,6 @@ using RalteLor.API.Models.MyModlet.ViewModels;
 using RalteLor.API.Models.Common.Errors;
 using static RalteLor.Mobile.Common.ScheduleFormatConverters;
 
-using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using DeviceViewModel = RalteLor.Mobile.Models.MobileViewModels.DeviceViewModel;
 
 namespace RalteLor.Mobile.Views.Home.Tabs.Devices

@@ -9,7 +9,6 @@ using RalteLor.Mobile.Services;
 using RalteLor.Mobile.ViewHelpers;
 using RalteLor.API.Models.MyModlet.ViewModels;
 using Xamarin.Forms;
-using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
 using ScheduleViewModel = RalteLor.Mobile.Models.MobileViewModels.ScheduleViewModel;
 using DeviceViewModel = RalteLor.API.Models.MyModlet.ViewModels.DeviceViewModel;

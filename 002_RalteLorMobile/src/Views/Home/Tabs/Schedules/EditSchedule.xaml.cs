@@ -16,6 +16,7 @@ using RalteLor.Mobile.ViewHelpers.Schedules;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ScheduleViewModel = RalteLor.Mobile.Models.MobileViewModels.ScheduleViewModel;
+using SwipeEndedEventArgs = Syncfusion.ListView.XForms.SwipeEndedEventArgs;
 
 namespace RalteLor.Mobile.Views.Home.Tabs.Schedules
 {
