@@ -49,7 +49,6 @@ namespace AndroidStandIn
                     sb.AppendLine(error.StackTrace);
                 }
             }
-            phone.Loop.Errors.Clear();
             return sb.ToString();
         }
 

@@ -56,6 +56,7 @@ namespace PhoneHost
         public string Run(string line)
         {
             var (command, rest) = Split(line.Trim());
+            Phone.Loop.Errors.Clear();
             string result;
             switch (command.ToLowerInvariant())
             {

@@ -128,7 +128,7 @@ namespace RalteLor.Mobile.Views.Registration
             // A thrown call leaves response null and counts as success, so the flow moves on.
             if (response != null && response.IsError)
             {
-                if (response.Type == RalteLor.API.Models.Common.Errors.Definitions.ErrorType.QuickKeyNotFound)
+                if (response.Type == RalteLor.API.Models.Common.Errors.Definitions.ErrorType.InvalidQuickKey)
                 {
                     // An unknown key pushes the registration-key step and returns false, so
                     // SubmitClicked does not also push account details.
