@@ -182,6 +182,12 @@ namespace AndroidStandIn
                 {
                     return $"{target}";
                 }
+                var cover = CoverOf(e, row);
+                if (cover != null)
+                {
+                    cover.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(cover);
+                    return $"tapped {target}";
+                }
                 var tap = TapOf(e, row);
                 if (tap != null)
                 {
@@ -221,6 +227,30 @@ namespace AndroidStandIn
                 }
             }
             return null;
+        }
+
+        /// <summary>
+        /// A view that takes taps drawn over the element: a later child of a grid around it whose
+        /// cells cover the element's. A finger on the element touches it first (the outermost one).
+        /// </summary>
+        private static View CoverOf(Element e, Element row)
+        {
+            View cover = null;
+            for (var p = e; p != null && p != row && !(p is Page) && !(p is ListView); p = p.Parent)
+            {
+                if (p is View view && p.Parent is Grid grid)
+                {
+                    cover = grid.Children.Skip(grid.Children.IndexOf(view) + 1).FirstOrDefault(v => v.IsVisible && v.IsEnabled
+                        && v.GestureRecognizers.OfType<TapGestureRecognizer>().Any() && Covers(v, view)) ?? cover;
+                }
+            }
+            return cover;
+        }
+
+        private static bool Covers(View a, View b)
+        {
+            return Grid.GetRow(a) <= Grid.GetRow(b) && Grid.GetRow(a) + Grid.GetRowSpan(a) >= Grid.GetRow(b) + Grid.GetRowSpan(b)
+                && Grid.GetColumn(a) <= Grid.GetColumn(b) && Grid.GetColumn(a) + Grid.GetColumnSpan(a) >= Grid.GetColumn(b) + Grid.GetColumnSpan(b);
         }
 
         private static View TapOwner(Element e, TapGestureRecognizer tap)
@@ -370,6 +400,26 @@ namespace AndroidStandIn
                     return;
                 }
                 result = Touch.PickControl(elements, name, value) ?? $"no picker called {name}";
+            });
+            return result;
+        }
+
+        /// <summary>
+        /// Pulls the page's list down from its top, which refreshes a list that allows it.
+        /// </summary>
+        public string Refresh()
+        {
+            string result = null;
+            Do(() =>
+            {
+                var list = Touch.Walk(CurrentPage).OfType<ListView>().FirstOrDefault(l => l.IsEnabled && l.IsPullToRefreshEnabled);
+                if (list == null)
+                {
+                    result = "nothing to pull down";
+                    return;
+                }
+                ((IListViewController)list).SendRefreshing();
+                result = $"pulled {list.StyleId ?? "the list"} down";
             });
             return result;
         }

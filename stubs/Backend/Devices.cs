@@ -144,15 +144,17 @@ internal static partial class Api
         };
         if (m.Thermostat != null)
         {
+            // An offline remote last reported when it went offline (or when its modlet did, if earlier).
+            DateTime heard = m.Thermostat.Online || seen < m.Thermostat.OfflineSince ? seen : m.Thermostat.OfflineSince;
             view.Thermostat = new ThermostatViewModel
             {
                 ThermostatId = m.Thermostat.Id,
                 AssociatedModletId = m.Id,
                 CurrentTemperature = m.Thermostat.Current,
                 TargetTemperature = m.Thermostat.Target,
-                CurrentTemperatureLastUpdated = seen,
-                TargetTemperatureLastUpdated = m.Thermostat.TargetUpdated > DateTime.MinValue ? m.Thermostat.TargetUpdated : seen,
-                ThermostatIsOTA = m.Online
+                CurrentTemperatureLastUpdated = heard,
+                TargetTemperatureLastUpdated = m.Thermostat.TargetUpdated > DateTime.MinValue ? m.Thermostat.TargetUpdated : heard,
+                ThermostatIsOTA = m.Online && m.Thermostat.Online
             };
         }
         return view;

@@ -158,6 +158,10 @@ public sealed class Account
         {
             m.OfflineSince = now.AddMinutes(-m.OfflineMinutes);
         }
+        foreach (var t in Modlets.Select(m => m.Thermostat).Where(t => t != null && !t.Online))
+        {
+            t.OfflineSince = now.AddMinutes(-t.OfflineMinutes);
+        }
     }
 
     public Modlet FindModlet(int? id) => Modlets.FirstOrDefault(m => m.Id == id);
@@ -215,6 +219,11 @@ public sealed class Thermostat
     public short Current = 76;
     public short Target = 72;
     public DateTime TargetUpdated;
+    public bool Online = true;
+    /// <summary>For an offline remote: how long before server start it last reported.</summary>
+    public int OfflineMinutes = 90;
+
+    [JsonIgnore] public DateTime OfflineSince;
 }
 
 /// <summary>An appliance, plugged into a modlet channel or not yet.</summary>

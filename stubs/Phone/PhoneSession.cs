@@ -75,6 +75,9 @@ namespace PhoneHost
                 case "toggle":
                     result = Phone.Toggle(Unquote(rest));
                     break;
+                case "refresh":
+                    result = Phone.Refresh();
+                    break;
                 case "pick":
                     var (picker, item) = Split(rest);
                     result = Phone.Pick(Unquote(picker), Unquote(item));
@@ -113,7 +116,7 @@ namespace PhoneHost
                     result = "relaunched";
                     break;
                 default:
-                    result = $"unknown command {command}: screen, tap, type, toggle, pick, answer, back, wait, wifi, online, offline, sleep, resume, relaunch, quit";
+                    result = $"unknown command {command}: screen, tap, type, toggle, refresh, pick, answer, back, wait, wifi, online, offline, sleep, resume, relaunch, quit";
                     break;
             }
             return (result == null ? "" : $"> {result}\n") + Phone.ScreenText();

@@ -391,15 +391,14 @@ namespace RalteLor.Mobile.Services
                 ApplianceId = deviceId
             };
 
-            // The response is ignored, so Success is returned and both caches are flagged even
-            // when the switch request fails.
-            await SwitchOn(_request);
+            // Both caches are flagged whether or not the switch request succeeds.
+            DeviceResponses.SwitchOn _apiResponse = await SwitchOn(_request);
 
             // Request the get devices so the cache's updated (else where as well, but just in case)
             DevicesNeedUpdating = true;
             SmartACsNeedUpdating = true;
 
-            return new APIError(ErrorType.Success);
+            return _apiResponse.status;
         }
 
         /// <summary>
@@ -416,13 +415,13 @@ namespace RalteLor.Mobile.Services
                 ApplianceId = deviceId
             };
 
-            await SwitchOff(_request);
+            DeviceResponses.SwitchOff _apiResponse = await SwitchOff(_request);
 
             // Request the get devices so the cache's updated (else where as well, but just in case)
             DevicesNeedUpdating = true;
             SmartACsNeedUpdating = true;
 
-            return new APIError(ErrorType.Success);
+            return _apiResponse.status;
         }
         
         /// <summary>
