@@ -240,7 +240,7 @@ namespace AndroidStandIn
             {
                 if (p is View view && p.Parent is Grid grid)
                 {
-                    cover = grid.Children.Skip(grid.Children.IndexOf(view) + 1).FirstOrDefault(v => v.IsVisible && v.IsEnabled
+                    cover = grid.Children.Skip(grid.Children.IndexOf(view) + 1).FirstOrDefault(v => v.IsVisible && v.IsEnabled && !v.InputTransparent
                         && v.GestureRecognizers.OfType<TapGestureRecognizer>().Any() && Covers(v, view)) ?? cover;
                 }
             }
