@@ -130,6 +130,10 @@ namespace AndroidStandIn
             switch (target)
             {
                 case SfPicker picker:
+                    if (picker.PickerMode == PickerMode.Dialog && !picker.IsOpen)
+                    {
+                        return $"{name} is closed: tap what opens it first";
+                    }
                     var items = ((IEnumerable)picker.ItemsSource)?.Cast<object>().ToList() ?? new List<object>();
                     if (items.Count > 0 && items.All(i => i is IList))
                     {

@@ -189,6 +189,15 @@ namespace AndroidStandIn
             {
                 if (e.PropertyName == nameof(Application.MainPage) && app == App)
                 {
+                    // Android shows a new MainPage on a fresh platform: the modal pages over the
+                    // old one are gone with it.
+                    var modals = (Lazy<List<Page>>)typeof(NavigationProxy).GetField("_modalStack", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app.NavigationProxy);
+                    foreach (var modal in modals?.Value ?? new List<Page>())
+                    {
+                        modal.SendDisappearing();
+                        modal.Parent = null;
+                    }
+                    modals?.Value.Clear();
                     Show(app.MainPage);
                 }
             };

@@ -15,16 +15,44 @@ namespace AndroidStandIn
         internal static readonly BindablePropertyKey FocusKey = (BindablePropertyKey)typeof(VisualElement)
             .GetField("IsFocusedPropertyKey", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
 
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<ListView, List<(Cell Cell, DataTemplate Template)>> s_recycled =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<ListView, List<(Cell, DataTemplate)>>();
+
         /// <summary>
-        /// The rows a list shows, each made from its template and bound to its item.
+        /// The rows a list shows, each made from its template and bound to its item. A list that
+        /// recycles its elements keeps the cell at each position and binds it to the new item, as
+        /// the Android renderer does, so what the app set on a cell's views stays.
         /// </summary>
         public static List<Cell> Rows(ListView list)
         {
             var rows = new List<Cell>();
             var items = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+            var kept = list.CachingStrategy == ListViewCachingStrategy.RecycleElement && !list.IsGroupingEnabled ? s_recycled.GetOrCreateValue(list) : null;
             for (int i = 0; i < items.Count; i++)
             {
+                var template = kept != null ? items.SelectDataTemplate(items.ListProxy[i]) : null;
+                if (kept != null && i < kept.Count && kept[i].Template == template)
+                {
+                    items.UpdateContent(kept[i].Cell, i);
+                    rows.Add(kept[i].Cell);
+                    continue;
+                }
                 rows.Add(items[i]);
+                if (kept != null)
+                {
+                    if (i < kept.Count)
+                    {
+                        kept[i] = (rows[i], template);
+                    }
+                    else
+                    {
+                        kept.Add((rows[i], template));
+                    }
+                }
+            }
+            if (kept != null && kept.Count > items.Count)
+            {
+                kept.RemoveRange(items.Count, kept.Count - items.Count);
             }
             return rows;
         }
@@ -80,6 +108,40 @@ namespace AndroidStandIn
                     yield return e;
                 }
             }
+        }
+
+        /// <summary>
+        /// A tappable view laid over the element later in the same grid (a clear box over a label),
+        /// which takes a finger's touch there: the grid is laid out phone-wide and the element's
+        /// centre hit-tested.
+        /// </summary>
+        internal static View CoverOf(Element e)
+        {
+            for (var p = e as View; p?.Parent is View parent; p = parent)
+            {
+                if (!(parent is Grid grid))
+                {
+                    continue;
+                }
+                var later = grid.Children.Skip(grid.Children.IndexOf(p) + 1)
+                    .Where(c => c.IsVisible && c.GestureRecognizers.OfType<TapGestureRecognizer>().Any()).ToList();
+                if (later.Count == 0)
+                {
+                    continue;
+                }
+                grid.Layout(new Rectangle(0, 0, 360, grid.Measure(360, double.PositiveInfinity).Request.Height));
+                var centre = ((View)e).Bounds.Center;
+                for (var q = e.Parent; q != grid; q = q.Parent)
+                {
+                    centre = centre.Offset(((VisualElement)q).X, ((VisualElement)q).Y);
+                }
+                var cover = later.LastOrDefault(c => c.Bounds.Contains(centre));
+                if (cover != null)
+                {
+                    return cover;
+                }
+            }
+            return null;
         }
 
         internal static bool Is(string a, string b) => a != null && string.Equals(a.Trim(), b.Trim(), StringComparison.OrdinalIgnoreCase);
@@ -186,6 +248,12 @@ namespace AndroidStandIn
                 if (tap != null)
                 {
                     tap.SendTapped(TapOwner(e, tap));
+                    return $"tapped {target}";
+                }
+                var cover = Touch.CoverOf(e);
+                if (cover != null)
+                {
+                    cover.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(cover);
                     return $"tapped {target}";
                 }
                 if (row != null && TapRow(row))
@@ -296,8 +364,9 @@ namespace AndroidStandIn
         }
 
         /// <summary>
-        /// Toggles a switch found by x:Name, or the switch in the list row that shows the text; a
-        /// switch with a renderer is toggled through its native control, as a finger does.
+        /// Toggles a switch found by x:Name, or the switch in the list row that shows the text (the
+        /// first after that text, if the row has it as a label's whole text); a switch with a
+        /// renderer is toggled through its native control, as a finger does.
         /// </summary>
         public string Toggle(string target)
         {
@@ -308,7 +377,9 @@ namespace AndroidStandIn
                 var toggle = elements.FirstOrDefault(e => (e is Switch || e is CheckBox) && Touch.Is(e.StyleId, target))
                     ?? elements.Where(e => e is Cell || e.Parent is ItemsView || Touch.IsRowOfControl(e))
                         .Where(r => Screen.RowText(r).IndexOf(target, StringComparison.OrdinalIgnoreCase) >= 0)
-                        .SelectMany(r => Touch.Walk(r)).FirstOrDefault(e => e is Switch || e is CheckBox);
+                        .Select(r => Touch.Walk(r).ToList())
+                        .Select(row => row.Skip(Math.Max(0, row.FindIndex(e => Touch.Is(Touch.TextOf(e), target)))).Concat(row)
+                            .FirstOrDefault(e => e is Switch || e is CheckBox)).FirstOrDefault();
                 switch (toggle)
                 {
                     case Switch sw when sw.IsEnabled:
