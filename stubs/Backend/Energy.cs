@@ -1,6 +1,6 @@
 // Stand-in for the RalteLor main API, energy (M-27): usage computed from each appliance's power
-// model (watts when on, standby when off), its on/off state and a fixed day-of-week pattern, so the
-// figures are deterministic for a given state and day.
+// model (watts when on, standby when off), its on/off state, a day-of-week pattern and the weather
+// of the date, so the figures are deterministic for a given state and day.
 using System.Globalization;
 using RalteLor.API.Models.MyModlet.EnergyUsage.Responses;
 
@@ -29,7 +29,9 @@ internal static partial class Api
         {
             return 0;
         }
-        double duty = Math.Clamp(DutyByDay[(int)day.DayOfWeek] + (d.Id % 5) * 0.03 - 0.06, 0.05, 0.95);
+        // Warmer and cooler spells of a few days scale every appliance's use.
+        double weather = 1 + 0.15 * Math.Sin(day.DayOfYear * 0.7);
+        double duty = Math.Clamp((DutyByDay[(int)day.DayOfWeek] + (d.Id % 5) * 0.03 - 0.06) * weather, 0.05, 0.95);
         double average = d.StandbyWatts + (d.Watts - d.StandbyWatts) * duty;
         if (day == today)
         {

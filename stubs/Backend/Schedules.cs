@@ -44,7 +44,8 @@ internal static partial class Api
             }
             c.Account.Schedules.Remove(old);
             schedule.Name = string.IsNullOrWhiteSpace(schedule.Name) ? old.Name : schedule.Name;
-            schedule.PetMode ??= old.PetMode;
+            // Pet mode changes through M-35 only: the app's copy may hold its temperatures in °C.
+            schedule.PetMode = old.PetMode;
             Save(c.Account, schedule);
             return new SchedRes.Update();
         });
