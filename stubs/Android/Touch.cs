@@ -15,16 +15,44 @@ namespace AndroidStandIn
         internal static readonly BindablePropertyKey FocusKey = (BindablePropertyKey)typeof(VisualElement)
             .GetField("IsFocusedPropertyKey", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
 
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<ListView, List<(Cell Cell, DataTemplate Template)>> s_recycled =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<ListView, List<(Cell, DataTemplate)>>();
+
         /// <summary>
-        /// The rows a list shows, each made from its template and bound to its item.
+        /// The rows a list shows, each made from its template and bound to its item. A list that
+        /// recycles its elements keeps the cell at each position and binds it to the new item, as
+        /// the Android renderer does, so what the app set on a cell's views stays.
         /// </summary>
         public static List<Cell> Rows(ListView list)
         {
             var rows = new List<Cell>();
             var items = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+            var kept = list.CachingStrategy == ListViewCachingStrategy.RecycleElement && !list.IsGroupingEnabled ? s_recycled.GetOrCreateValue(list) : null;
             for (int i = 0; i < items.Count; i++)
             {
+                var template = kept != null ? items.SelectDataTemplate(items.ListProxy[i]) : null;
+                if (kept != null && i < kept.Count && kept[i].Template == template)
+                {
+                    items.UpdateContent(kept[i].Cell, i);
+                    rows.Add(kept[i].Cell);
+                    continue;
+                }
                 rows.Add(items[i]);
+                if (kept != null)
+                {
+                    if (i < kept.Count)
+                    {
+                        kept[i] = (rows[i], template);
+                    }
+                    else
+                    {
+                        kept.Add((rows[i], template));
+                    }
+                }
+            }
+            if (kept != null && kept.Count > items.Count)
+            {
+                kept.RemoveRange(items.Count, kept.Count - items.Count);
             }
             return rows;
         }
@@ -80,6 +108,40 @@ namespace AndroidStandIn
                     yield return e;
                 }
             }
+        }
+
+        /// <summary>
+        /// A tappable view laid over the element later in the same grid (a clear box over a label),
+        /// which takes a finger's touch there: the grid is laid out phone-wide and the element's
+        /// centre hit-tested.
+        /// </summary>
+        internal static View CoverOf(Element e)
+        {
+            for (var p = e as View; p?.Parent is View parent; p = parent)
+            {
+                if (!(parent is Grid grid))
+                {
+                    continue;
+                }
+                var later = grid.Children.Skip(grid.Children.IndexOf(p) + 1)
+                    .Where(c => c.IsVisible && c.IsEnabled && !c.InputTransparent && c.GestureRecognizers.OfType<TapGestureRecognizer>().Any()).ToList();
+                if (later.Count == 0)
+                {
+                    continue;
+                }
+                grid.Layout(new Rectangle(0, 0, 360, grid.Measure(360, double.PositiveInfinity).Request.Height));
+                var centre = ((View)e).Bounds.Center;
+                for (var q = e.Parent; q != grid; q = q.Parent)
+                {
+                    centre = centre.Offset(((VisualElement)q).X, ((VisualElement)q).Y);
+                }
+                var cover = later.LastOrDefault(c => c.Bounds.Contains(centre));
+                if (cover != null)
+                {
+                    return cover;
+                }
+            }
+            return null;
         }
 
         internal static bool Is(string a, string b) => a != null && string.Equals(a.Trim(), b.Trim(), StringComparison.OrdinalIgnoreCase);
@@ -182,7 +244,11 @@ namespace AndroidStandIn
                 {
                     return $"{target}";
                 }
-                var cover = CoverOf(e, row);
+                if (row != null)
+                {
+                    Attach(row);
+                }
+                var cover = Touch.CoverOf(e);
                 if (cover != null)
                 {
                     cover.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(cover);
@@ -227,30 +293,6 @@ namespace AndroidStandIn
                 }
             }
             return null;
-        }
-
-        /// <summary>
-        /// A view that takes taps drawn over the element: a later child of a grid around it whose
-        /// cells cover the element's. A finger on the element touches it first (the outermost one).
-        /// </summary>
-        private static View CoverOf(Element e, Element row)
-        {
-            View cover = null;
-            for (var p = e; p != null && p != row && !(p is Page) && !(p is ListView); p = p.Parent)
-            {
-                if (p is View view && p.Parent is Grid grid)
-                {
-                    cover = grid.Children.Skip(grid.Children.IndexOf(view) + 1).FirstOrDefault(v => v.IsVisible && v.IsEnabled && !v.InputTransparent
-                        && v.GestureRecognizers.OfType<TapGestureRecognizer>().Any() && Covers(v, view)) ?? cover;
-                }
-            }
-            return cover;
-        }
-
-        private static bool Covers(View a, View b)
-        {
-            return Grid.GetRow(a) <= Grid.GetRow(b) && Grid.GetRow(a) + Grid.GetRowSpan(a) >= Grid.GetRow(b) + Grid.GetRowSpan(b)
-                && Grid.GetColumn(a) <= Grid.GetColumn(b) && Grid.GetColumn(a) + Grid.GetColumnSpan(a) >= Grid.GetColumn(b) + Grid.GetColumnSpan(b);
         }
 
         private static View TapOwner(Element e, TapGestureRecognizer tap)
@@ -326,8 +368,9 @@ namespace AndroidStandIn
         }
 
         /// <summary>
-        /// Toggles a switch found by x:Name, or the switch in the list row that shows the text; a
-        /// switch with a renderer is toggled through its native control, as a finger does.
+        /// Toggles a switch found by x:Name, or the switch in the list row that shows the text (the
+        /// first after that text, if the row has it as a label's whole text); a switch with a
+        /// renderer is toggled through its native control, as a finger does.
         /// </summary>
         public string Toggle(string target)
         {
@@ -338,7 +381,9 @@ namespace AndroidStandIn
                 var toggle = elements.FirstOrDefault(e => (e is Switch || e is CheckBox) && Touch.Is(e.StyleId, target))
                     ?? elements.Where(e => e is Cell || e.Parent is ItemsView || Touch.IsRowOfControl(e))
                         .Where(r => Screen.RowText(r).IndexOf(target, StringComparison.OrdinalIgnoreCase) >= 0)
-                        .SelectMany(r => Touch.Walk(r)).FirstOrDefault(e => e is Switch || e is CheckBox);
+                        .Select(r => Touch.Walk(r).ToList())
+                        .Select(row => row.Skip(Math.Max(0, row.FindIndex(e => Touch.Is(Touch.TextOf(e), target)))).Concat(row)
+                            .FirstOrDefault(e => e is Switch || e is CheckBox)).FirstOrDefault();
                 switch (toggle)
                 {
                     case Switch sw when sw.IsEnabled:
