@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.Net.Wifi;
@@ -27,6 +28,44 @@ namespace AndroidStandIn
         public Page Page;
         public AlertArguments Args;
         public override string ToString() => $"{Args.Title}: {Args.Message} [{Args.Accept}] [{Args.Cancel}]";
+    }
+
+    /// <summary>
+    /// What Android's platform is to the app's navigation: it holds the modal pages shown over
+    /// one MainPage.
+    /// </summary>
+    internal sealed class ModalHost : INavigation
+    {
+        private readonly List<Page> _modals = new List<Page>();
+
+        public IReadOnlyList<Page> ModalStack => _modals;
+        public IReadOnlyList<Page> NavigationStack => new List<Page>();
+
+        public Task PushModalAsync(Page page) => PushModalAsync(page, true);
+
+        public Task PushModalAsync(Page page, bool animated)
+        {
+            _modals.Add(page);
+            return Task.CompletedTask;
+        }
+
+        public Task<Page> PopModalAsync() => PopModalAsync(true);
+
+        public Task<Page> PopModalAsync(bool animated)
+        {
+            var page = _modals.LastOrDefault();
+            _modals.Remove(page);
+            return Task.FromResult(page);
+        }
+
+        public void InsertPageBefore(Page page, Page before) => throw new InvalidOperationException("InsertPageBefore is not supported globally on Android, please use a NavigationPage.");
+        public Task<Page> PopAsync() => PopAsync(true);
+        public Task<Page> PopAsync(bool animated) => throw new InvalidOperationException("PopAsync is not supported globally on Android, please use a NavigationPage.");
+        public Task PopToRootAsync() => PopToRootAsync(true);
+        public Task PopToRootAsync(bool animated) => throw new InvalidOperationException("PopToRootAsync is not supported globally on Android, please use a NavigationPage.");
+        public Task PushAsync(Page page) => PushAsync(page, true);
+        public Task PushAsync(Page page, bool animated) => throw new InvalidOperationException("PushAsync is not supported globally on Android, please use a NavigationPage.");
+        public void RemovePage(Page page) => throw new InvalidOperationException("RemovePage is not supported globally on Android, please use a NavigationPage.");
     }
 
     public sealed partial class Phone
@@ -189,6 +228,11 @@ namespace AndroidStandIn
             {
                 if (e.PropertyName == nameof(Application.MainPage) && app == App)
                 {
+                    // As on Android, a new MainPage comes with a new platform: the modal pages
+                    // shown over the old one are dropped.
+                    var dropped = app.MainPage?.Navigation.ModalStack.Reverse().ToList();
+                    SetModalHost(app);
+                    dropped?.ForEach(m => m.SendDisappearing());
                     Show(app.MainPage);
                 }
             };
@@ -204,7 +248,16 @@ namespace AndroidStandIn
                 e.Modal.SendDisappearing();
                 (app.MainPage.Navigation.ModalStack.LastOrDefault() ?? app.MainPage)?.SendAppearing();
             };
+            SetModalHost(app);
             Show(app.MainPage);
+        }
+
+        private static void SetModalHost(Application app)
+        {
+            if (app.MainPage?.Navigation is NavigationProxy page && page.Inner is NavigationProxy application)
+            {
+                application.Inner = new ModalHost();
+            }
         }
 
         private void Show(Page page)

@@ -262,6 +262,9 @@ namespace RalteLor.Mobile.Services
         {
             RalteLor.API.Models.MyModlet.Commissioning.Responses.ModletUpdate test = new RalteLor.API.Models.MyModlet.Commissioning.Responses.ModletUpdate();
             var test2 = await _appService.MyModletApiService.MakeWebRequest(MyModletRequestType.UpdateModlet, request, null, null, null, 10);
+            // The claimed modlet and the device put on it change both device lists.
+            _appService.DeviceService.DevicesNeedUpdating = true;
+            _appService.DeviceService.SmartACsNeedUpdating = true;
 
             return (RalteLor.API.Models.MyModlet.Commissioning.Responses.ModletUpdate)JsonConvert.DeserializeObject<RalteLor.API.Models.MyModlet.Commissioning.Responses.ModletUpdate>(test2);
         }
@@ -298,6 +301,8 @@ namespace RalteLor.Mobile.Services
         {
             RalteLor.API.Models.MyModlet.Commissioning.Responses.StopThermostatSearch test = new RalteLor.API.Models.MyModlet.Commissioning.Responses.StopThermostatSearch();
             var test2 = await _appService.MyModletApiService.MakeWebRequest(MyModletRequestType.StopThermostatSearch, request, null, null, null, 10);
+            // A remote paired during the search shows in the smart AC list.
+            _appService.DeviceService.SmartACsNeedUpdating = true;
 
             return (RalteLor.API.Models.MyModlet.Commissioning.Responses.StopThermostatSearch)JsonConvert.DeserializeObject<RalteLor.API.Models.MyModlet.Commissioning.Responses.StopThermostatSearch>(test2);
         }
