@@ -1,0 +1,163 @@
+using Backend;
+using Xunit;
+
+namespace RalteLor.Tests.App
+{
+    /// <summary>
+    /// J17–J19: add a modlet over its own Wi-Fi, troubleshoot one that did not connect, pair a
+    /// thermostat remote. The plug's setup network is "modletBN_…"; it sees HomeNet (sunflower42).
+    /// </summary>
+    public class CommissioningTests : AppTest
+    {
+        private const string PlugWifi = "modletBN_WiFi_7D15";
+
+        [Fact]
+        public void J17_a_new_modlet_joins_the_home_network_and_its_new_device_shows_on_the_devices_tab()
+        {
+            LogInToHome();
+            JoinPlugAndSubmit("sunflower42");
+            WaitFor("Configure Your Modlet");
+            Run("tap Default Location");
+            Run("tap Upstairs");
+            Run("tap SUBMIT");
+            Run("type modletNameEntry Porch");
+            Run("tap SAVE MY MODLET");
+
+            Run("tap Guest Room AC");
+            Run("tap ADD NEW DEVICE");
+            Run("type deviceNameEntry Patio Heater");
+            Run("tap Air Conditioner");
+            Run("tap ADD NEW DEVICE TYPE");
+            Run("type Name Outdoor Heater");
+            Run("tap SAVE DEVICE TYPE");
+            Run("tap SUBMIT");
+            Run("tap SUBMIT");
+            Run("tap SUBMIT");
+            Run("tap SAVE MY DEVICE");
+            WaitFor("Have your thermostat remote in hand");
+            Run("tap SKIP THIS STEP");
+            Run("answer CONFIRM");
+
+            Assert.Contains("Label: Patio Heater | Label: Modlet: Porch", WaitFor("Patio Heater"));
+            var state = Session.Backend.State;
+            lock (state.Sync)
+            {
+                var modlet = state.FindAccount(Email).FindModletByMac("157DC24100A21300");
+                Assert.Equal(11, modlet.LocationId);
+                Assert.Contains(state.FindAccount(Email).Devices, d => d.Name == "Patio Heater" && d.Type == "Outdoor Heater" && d.ModletId == modlet.Id);
+            }
+        }
+
+        [Fact]
+        public void J17_J19_a_known_modlet_rejoins_and_pairs_the_remote_near_it()
+        {
+            var state = Session.Backend.State;
+            lock (state.Sync)
+            {
+                var account = state.FindAccount(Email);
+                account.Modlets.Add(new Modlet { Id = 505, Name = "Porch", Mac = state.Plug.CloudMac, LocationId = 11, RemoteNear = true });
+                account.FindDevice(17).ModletId = 505;
+                account.FindDevice(17).Channel = 1;
+            }
+            LogInToHome();
+            JoinPlugAndSubmit("sunflower42");
+            WaitFor("Your previous settings have been restored!");
+            Run("answer Continue");
+            WaitFor("Have your thermostat remote in hand");
+
+            PairRemote();
+            WaitFor("CONGRATULATIONS!", 30);
+            Run("tap FINISH");
+
+            Assert.Contains("Label: Guest Room AC | Label: Modlet: Porch | Image: icon_alert_orange | Switch: off | Image: icon_arrow_right_apple | Label: 77°", WaitFor("Guest Room AC"));
+        }
+
+        [Fact]
+        public void J17_off_the_plugs_wifi_the_app_asks_to_join_it()
+        {
+            LogInToHome();
+            Run("wifi HomeNet");
+            StartSetup();
+            WaitFor("Check Your Connection", 30);
+            Run("answer Ok");
+
+            Run($"wifi {PlugWifi}");
+            WaitFor("Select Network");
+        }
+
+        [Fact]
+        public void J18_a_wrong_wifi_password_leads_to_troubleshooting_and_starting_again_succeeds()
+        {
+            LogInToHome();
+            JoinPlugAndSubmit("sunflower24");
+            WaitFor("QUICK QUESTION", 70);
+
+            Run("tap NO");
+            Assert.Contains("The firmware is still downloading.", Screen);
+            Run("tap icon_arrow_left");
+            Run("tap YES");
+            Run("tap NO, IT'S SPINNING FASTER");
+            Assert.Contains("Your modlet is still trying to join your network.", Screen);
+            Run("tap icon_arrow_left");
+            Run("tap YES");
+            Assert.Contains("It looks like you entered the wrong password.", Screen);
+
+            Run("tap OKAY");
+            Run("tap LET'S BEGIN");
+            Run("tap NEXT");
+            Run("tap NEXT");
+            WaitFor("Select Network");
+            Run("tap HomeNet");
+            Run("type Password sunflower42");
+            Run("tap SUBMIT");
+            WaitFor("Configure Your Modlet");
+        }
+
+        [Fact]
+        public void J19_no_remote_near_the_modlet_leads_to_page_9_whose_try_again_starts_over()
+        {
+            LogInToHome();
+            Run("tap Office Fan");
+            WaitFor("ADD REMOTE");
+            Run("tap ADD REMOTE");
+
+            PairRemote();
+            WaitFor("WE WERE UNABLE TO ADD YOUR THERMOSTAT", 80);
+            Run("tap TRY AGAIN");
+            Assert.Contains("Have your thermostat remote in hand", Screen);
+        }
+
+        private void StartSetup()
+        {
+            Run("tap add");
+            Run("tap LET'S BEGIN");
+            Run("tap NEXT");
+            Run("tap NEXT");
+        }
+
+        /// <summary>
+        /// From the Devices tab: joins the plug's Wi-Fi, picks HomeNet and sends the password.
+        /// </summary>
+        private void JoinPlugAndSubmit(string password)
+        {
+            Run($"wifi {PlugWifi}");
+            StartSetup();
+            WaitFor("Select Network");
+            Run("tap HomeNet");
+            Run($"type Password {password}");
+            Run("tap SUBMIT");
+        }
+
+        /// <summary>
+        /// Thermostat pages 1 to 5, then the search on page 7.
+        /// </summary>
+        private void PairRemote()
+        {
+            for (int page = 1; page <= 4; page++)
+            {
+                Run("tap NEXT");
+            }
+            Run("tap I AM READY");
+        }
+    }
+}
