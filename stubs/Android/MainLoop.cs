@@ -154,11 +154,13 @@ namespace AndroidStandIn
         }
 
         /// <summary>
-        /// Moves the clock ahead without waiting, firing the timers that fall due on the way.
+        /// Moves the clock ahead without waiting, firing the timers that fall due on the way (the
+        /// app's System.Timers.Timer objects too).
         /// </summary>
         public void Skip(TimeSpan time)
         {
             _skipped += time;
+            SkippedTime.Skip(time);
             RunUntilIdle();
         }
 

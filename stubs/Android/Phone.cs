@@ -32,6 +32,7 @@ namespace AndroidStandIn
     public sealed partial class Phone
     {
         private static readonly object s_token = new object();
+        private static readonly FieldInfo ModalStackField = typeof(NavigationProxy).GetField("_modalStack", BindingFlags.Instance | BindingFlags.NonPublic);
         private static bool s_formsInitialized;
         private readonly List<Activity> _activities = new List<Activity>();
         private readonly HashSet<Element> _attached = new HashSet<Element>();
@@ -61,6 +62,11 @@ namespace AndroidStandIn
         public Activity Activity => _activities.LastOrDefault();
         public Queue<OpenAlert> Alerts { get; } = new Queue<OpenAlert>();
         public List<Uri> OpenedUris { get; } = new List<Uri>();
+
+        /// <summary>
+        /// The picker whose dialog is open, if any.
+        /// </summary>
+        public Picker OpenPicker { get; private set; }
 
         /// <summary>
         /// The network the phone is joined to, or null.
@@ -103,6 +109,7 @@ namespace AndroidStandIn
                 _activities.Clear();
                 App = null;
                 Alerts.Clear();
+                OpenPicker = null;
             });
             Launch(_apk);
         }
@@ -189,6 +196,11 @@ namespace AndroidStandIn
             {
                 if (e.PropertyName == nameof(Application.MainPage) && app == App)
                 {
+                    // Android shows a new main page on a fresh navigation model: the modal pages
+                    // open over the old one go with it.
+                    var modals = ((Lazy<List<Page>>)ModalStackField.GetValue(app.NavigationProxy)).Value;
+                    modals.LastOrDefault()?.SendDisappearing();
+                    modals.Clear();
                     Show(app.MainPage);
                 }
             };
@@ -253,6 +265,16 @@ namespace AndroidStandIn
                 if (root is TabbedPage tabs)
                 {
                     tabs.CurrentPageChanged += (s, e) => tabs.CurrentPage?.SendAppearing();
+                }
+                if (root is Picker picker)
+                {
+                    // Android opens a picker's dialog when the app asks it for focus, shown or not.
+                    picker.FocusChangeRequested += (s, e) =>
+                    {
+                        ((IVisualElementController)picker).SetValueFromRenderer(Touch.FocusKey, e.Focus);
+                        OpenPicker = e.Focus ? picker : null;
+                        e.Result = true;
+                    };
                 }
             }
             if (root is VisualElement visual)

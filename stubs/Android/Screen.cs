@@ -1,6 +1,7 @@
 // Stand-in for the phone's screen: what a person would read on the visible page, as text, one line
 // a readable element (the status bar, navigation, tabs, the flyout when open, the page's title,
-// toolbar, labels, entries, buttons, switches, pickers, images, list rows, and an open alert).
+// toolbar, labels, entries, buttons, switches, pickers, images, list rows, and an open picker
+// dialog or alert).
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -31,6 +32,10 @@ namespace AndroidStandIn
                 sb.AppendLine($"(modal {modals.Count} over {Describe(app.MainPage)})");
             }
             DumpPage(root, sb, 0);
+            if (phone.OpenPicker != null)
+            {
+                sb.AppendLine($"Picker dialog{Id(phone.OpenPicker)}: {string.Join(" | ", phone.OpenPicker.Items)}");
+            }
             foreach (var alert in phone.Alerts)
             {
                 sb.AppendLine($"Alert: \"{alert.Args.Title}\" {alert.Args.Message} " +
@@ -157,6 +162,9 @@ namespace AndroidStandIn
                         Line(sb, depth, $"Image{Id(img)}: {file}");
                     }
                     return;
+                case ImageButton ib:
+                    Line(sb, depth, $"ImageButton{Id(ib)}: {ImageName(ib.Source)}{disabled}");
+                    return;
                 case WebView web:
                     if (web.Source is HtmlWebViewSource html)
                     {
@@ -216,7 +224,7 @@ namespace AndroidStandIn
         }
 
         internal static string ImageName(ImageSource source) =>
-            source is FileImageSource f ? f.File : source is UriImageSource u ? u.Uri?.ToString() : null;
+            source is FileImageSource f ? f.File : source is UriImageSource u ? (u.Uri?.Scheme.StartsWith("http") == true ? u.Uri.Segments.Last() : u.Uri?.ToString()) : null;
 
         internal static string PickerText(Picker picker)
         {

@@ -94,6 +94,8 @@ namespace AndroidStandIn
                     return b.Text;
                 case Image i:
                     return Screen.ImageName(i.Source);
+                case ImageButton ib:
+                    return Screen.ImageName(ib.Source);
                 default:
                     return null;
             }
@@ -113,6 +115,36 @@ namespace AndroidStandIn
             }
             return null;
         }
+
+        /// <summary>
+        /// What a finger on the element lands on when something that takes taps lies over it: a
+        /// later child of an enclosing grid that covers the element's cell (the outermost such).
+        /// </summary>
+        internal static View Over(Element e)
+        {
+            View over = null;
+            for (var p = e; p != null && !(p is Page) && !(p.Parent is ItemsView); p = p.Parent)
+            {
+                if (p.Parent is Grid grid && p is View cell)
+                {
+                    var children = grid.Children.ToList();
+                    for (int i = children.IndexOf(cell) + 1; i < children.Count; i++)
+                    {
+                        var v = children[i];
+                        if (v.IsVisible && v.IsEnabled && !v.InputTransparent && Covers(v, cell)
+                            && (v is Button || v is ImageButton || v.GestureRecognizers.OfType<TapGestureRecognizer>().Any()))
+                        {
+                            over = v;
+                        }
+                    }
+                }
+            }
+            return over;
+        }
+
+        private static bool Covers(View a, View b) =>
+            Grid.GetRow(a) <= Grid.GetRow(b) && Grid.GetRow(a) + Grid.GetRowSpan(a) >= Grid.GetRow(b) + Grid.GetRowSpan(b)
+            && Grid.GetColumn(a) <= Grid.GetColumn(b) && Grid.GetColumn(a) + Grid.GetColumnSpan(a) >= Grid.GetColumn(b) + Grid.GetColumnSpan(b);
     }
 
     public sealed partial class Phone
@@ -168,7 +200,8 @@ namespace AndroidStandIn
                 {
                     continue;
                 }
-                if (e is Button button)
+                var hit = Touch.Over(e) ?? e;
+                if (hit is Button button)
                 {
                     if (!button.IsEnabled)
                     {
@@ -177,15 +210,24 @@ namespace AndroidStandIn
                     button.SendClicked();
                     return $"button {target}";
                 }
-                var row = Touch.RowOf(e);
-                if (Touch.TapControl(e))
+                if (hit is ImageButton imageButton)
+                {
+                    if (!imageButton.IsEnabled)
+                    {
+                        return $"{target} is disabled";
+                    }
+                    imageButton.SendClicked();
+                    return $"image button {target}";
+                }
+                var row = Touch.RowOf(hit);
+                if (Touch.TapControl(hit))
                 {
                     return $"{target}";
                 }
-                var tap = TapOf(e, row);
+                var tap = TapOf(hit, row);
                 if (tap != null)
                 {
-                    tap.SendTapped(TapOwner(e, tap));
+                    tap.SendTapped(TapOwner(hit, tap));
                     return $"tapped {target}";
                 }
                 if (row != null && TapRow(row))
@@ -336,7 +378,8 @@ namespace AndroidStandIn
         }
 
         /// <summary>
-        /// Picks an item of a picker found by x:Name or title, or a date ("yyyy-MM-dd").
+        /// Picks an item of a picker (shown, or with its dialog open) found by x:Name or title, or a
+        /// date ("yyyy-MM-dd").
         /// </summary>
         public string Pick(string name, string value)
         {
@@ -344,7 +387,7 @@ namespace AndroidStandIn
             Do(() =>
             {
                 var elements = Touch.Walk(CurrentPage).ToList();
-                var picker = elements.OfType<Picker>().FirstOrDefault(p => Touch.Is(p.StyleId, name) || Touch.Is(p.Title, name));
+                var picker = elements.OfType<Picker>().Append(OpenPicker).FirstOrDefault(p => p != null && (Touch.Is(p.StyleId, name) || Touch.Is(p.Title, name)));
                 if (picker != null)
                 {
                     var items = picker.Items.ToList();
@@ -358,7 +401,11 @@ namespace AndroidStandIn
                         result = $"{name} has no item {value}";
                         return;
                     }
+                    // A person's tap opens the dialog (focus) and choosing closes it.
+                    ((IVisualElementController)picker).SetValueFromRenderer(Touch.FocusKey, true);
                     picker.SelectedIndex = index;
+                    ((IVisualElementController)picker).SetValueFromRenderer(Touch.FocusKey, false);
+                    OpenPicker = null;
                     result = $"picked {items[index]}";
                     return;
                 }
@@ -395,7 +442,7 @@ namespace AndroidStandIn
         }
 
         /// <summary>
-        /// The Back button: closes an open alert or menu, else asks the top page.
+        /// The Back button: closes an open alert, picker dialog or menu, else asks the top page.
         /// </summary>
         public string Back()
         {
@@ -404,6 +451,13 @@ namespace AndroidStandIn
                 var alert = Alerts.Dequeue();
                 Do(() => alert.Args.SetResult(false));
                 return "closed the alert";
+            }
+            if (OpenPicker != null)
+            {
+                var picker = OpenPicker;
+                OpenPicker = null;
+                Do(() => ((IVisualElementController)picker).SetValueFromRenderer(Touch.FocusKey, false));
+                return "closed the picker";
             }
             string result = "back";
             Do(() =>

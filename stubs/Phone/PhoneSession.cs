@@ -57,6 +57,7 @@ namespace PhoneHost
         {
             var (command, rest) = Split(line.Trim());
             Phone.Loop.Errors.Clear();
+            int opened = Phone.OpenedUris.Count;
             string result;
             switch (command.ToLowerInvariant())
             {
@@ -115,6 +116,11 @@ namespace PhoneHost
                 default:
                     result = $"unknown command {command}: screen, tap, type, toggle, pick, answer, back, wait, wifi, online, offline, sleep, resume, relaunch, quit";
                     break;
+            }
+            // A link the app opened goes to the browser, mail or phone app.
+            foreach (var uri in Phone.OpenedUris.Skip(opened))
+            {
+                result = result == null ? $"opened {uri}" : $"{result}\n> opened {uri}";
             }
             return (result == null ? "" : $"> {result}\n") + Phone.ScreenText();
         }
