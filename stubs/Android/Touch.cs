@@ -118,12 +118,14 @@ namespace AndroidStandIn
 
         /// <summary>
         /// What a finger on the element lands on when something that takes taps lies over it: a
-        /// later child of an enclosing grid that covers the element's cell (the outermost such).
+        /// later child of an enclosing grid that covers the element's cell (the outermost such,
+        /// within the element's page or list row).
         /// </summary>
         internal static View Over(Element e)
         {
             View over = null;
-            for (var p = e; p != null && !(p is Page) && !(p.Parent is ItemsView); p = p.Parent)
+            var row = RowOf(e);
+            for (var p = e; p != null && p != row && !(p is Page); p = p.Parent)
             {
                 if (p.Parent is Grid grid && p is View cell)
                 {
