@@ -32,6 +32,7 @@ namespace AndroidStandIn
     public sealed partial class Phone
     {
         private static readonly object s_token = new object();
+        private static readonly FieldInfo ModalStackField = typeof(NavigationProxy).GetField("_modalStack", BindingFlags.Instance | BindingFlags.NonPublic);
         private static bool s_formsInitialized;
         private readonly List<Activity> _activities = new List<Activity>();
         private readonly HashSet<Element> _attached = new HashSet<Element>();
@@ -61,6 +62,11 @@ namespace AndroidStandIn
         public Activity Activity => _activities.LastOrDefault();
         public Queue<OpenAlert> Alerts { get; } = new Queue<OpenAlert>();
         public List<Uri> OpenedUris { get; } = new List<Uri>();
+
+        /// <summary>
+        /// The picker whose dialog is open, if any.
+        /// </summary>
+        public Picker OpenPicker { get; private set; }
 
         /// <summary>
         /// The network the phone is joined to, or null.
@@ -103,6 +109,7 @@ namespace AndroidStandIn
                 _activities.Clear();
                 App = null;
                 Alerts.Clear();
+                OpenPicker = null;
             });
             Launch(_apk);
         }
@@ -191,7 +198,7 @@ namespace AndroidStandIn
                 {
                     // Android shows a new MainPage on a fresh platform: the modal pages over the
                     // old one are gone with it.
-                    var modals = (Lazy<List<Page>>)typeof(NavigationProxy).GetField("_modalStack", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app.NavigationProxy);
+                    var modals = (Lazy<List<Page>>)ModalStackField.GetValue(app.NavigationProxy);
                     foreach (var modal in modals?.Value ?? new List<Page>())
                     {
                         modal.SendDisappearing();
@@ -262,6 +269,16 @@ namespace AndroidStandIn
                 if (root is TabbedPage tabs)
                 {
                     tabs.CurrentPageChanged += (s, e) => tabs.CurrentPage?.SendAppearing();
+                }
+                if (root is Picker picker)
+                {
+                    // Android opens a picker's dialog when the app asks it for focus, shown or not.
+                    picker.FocusChangeRequested += (s, e) =>
+                    {
+                        ((IVisualElementController)picker).SetValueFromRenderer(Touch.FocusKey, e.Focus);
+                        OpenPicker = e.Focus ? picker : null;
+                        e.Result = true;
+                    };
                 }
             }
             if (root is VisualElement visual)

@@ -111,9 +111,9 @@ namespace AndroidStandIn
         }
 
         /// <summary>
-        /// A tappable view laid over the element later in the same grid (a clear box over a label),
-        /// which takes a finger's touch there: the grid is laid out phone-wide and the element's
-        /// centre hit-tested.
+        /// What a finger on the element lands on when something that takes taps lies over it: a
+        /// later child of an enclosing grid (a clear box or button over a label). The grid is laid
+        /// out phone-wide and the element's centre hit-tested.
         /// </summary>
         internal static View CoverOf(Element e)
         {
@@ -124,7 +124,8 @@ namespace AndroidStandIn
                     continue;
                 }
                 var later = grid.Children.Skip(grid.Children.IndexOf(p) + 1)
-                    .Where(c => c.IsVisible && c.IsEnabled && !c.InputTransparent && c.GestureRecognizers.OfType<TapGestureRecognizer>().Any()).ToList();
+                    .Where(c => c.IsVisible && c.IsEnabled && !c.InputTransparent
+                        && (c is Button || c is ImageButton || c.GestureRecognizers.OfType<TapGestureRecognizer>().Any())).ToList();
                 if (later.Count == 0)
                 {
                     continue;
@@ -156,6 +157,8 @@ namespace AndroidStandIn
                     return b.Text;
                 case Image i:
                     return Screen.ImageName(i.Source);
+                case ImageButton ib:
+                    return Screen.ImageName(ib.Source);
                 default:
                     return null;
             }
@@ -230,7 +233,13 @@ namespace AndroidStandIn
                 {
                     continue;
                 }
-                if (e is Button button)
+                var inRow = Touch.RowOf(e);
+                if (inRow != null)
+                {
+                    Attach(inRow);
+                }
+                var hit = Touch.CoverOf(e) ?? e;
+                if (hit is Button button)
                 {
                     if (!button.IsEnabled)
                     {
@@ -239,25 +248,24 @@ namespace AndroidStandIn
                     button.SendClicked();
                     return $"button {target}";
                 }
-                var row = Touch.RowOf(e);
-                if (Touch.TapControl(e))
+                if (hit is ImageButton imageButton)
+                {
+                    if (!imageButton.IsEnabled)
+                    {
+                        return $"{target} is disabled";
+                    }
+                    imageButton.SendClicked();
+                    return $"image button {target}";
+                }
+                var row = Touch.RowOf(hit);
+                if (Touch.TapControl(hit))
                 {
                     return $"{target}";
                 }
-                if (row != null)
-                {
-                    Attach(row);
-                }
-                var cover = Touch.CoverOf(e);
-                if (cover != null)
-                {
-                    cover.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(cover);
-                    return $"tapped {target}";
-                }
-                var tap = TapOf(e, row);
+                var tap = TapOf(hit, row);
                 if (tap != null)
                 {
-                    tap.SendTapped(TapOwner(e, tap));
+                    tap.SendTapped(TapOwner(hit, tap));
                     return $"tapped {target}";
                 }
                 if (row != null && TapRow(row))
@@ -411,7 +419,8 @@ namespace AndroidStandIn
         }
 
         /// <summary>
-        /// Picks an item of a picker found by x:Name or title, or a date ("yyyy-MM-dd").
+        /// Picks an item of a picker (shown, or with its dialog open) found by x:Name or title, or a
+        /// date ("yyyy-MM-dd").
         /// </summary>
         public string Pick(string name, string value)
         {
@@ -419,7 +428,7 @@ namespace AndroidStandIn
             Do(() =>
             {
                 var elements = Touch.Walk(CurrentPage).ToList();
-                var picker = elements.OfType<Picker>().FirstOrDefault(p => Touch.Is(p.StyleId, name) || Touch.Is(p.Title, name));
+                var picker = elements.OfType<Picker>().Append(OpenPicker).FirstOrDefault(p => p != null && (Touch.Is(p.StyleId, name) || Touch.Is(p.Title, name)));
                 if (picker != null)
                 {
                     var items = picker.Items.ToList();
@@ -433,7 +442,11 @@ namespace AndroidStandIn
                         result = $"{name} has no item {value}";
                         return;
                     }
+                    // A person's tap opens the dialog (focus) and choosing closes it.
+                    ((IVisualElementController)picker).SetValueFromRenderer(Touch.FocusKey, true);
                     picker.SelectedIndex = index;
+                    ((IVisualElementController)picker).SetValueFromRenderer(Touch.FocusKey, false);
+                    OpenPicker = null;
                     result = $"picked {items[index]}";
                     return;
                 }
@@ -490,7 +503,7 @@ namespace AndroidStandIn
         }
 
         /// <summary>
-        /// The Back button: closes an open alert or menu, else asks the top page.
+        /// The Back button: closes an open alert, picker dialog or menu, else asks the top page.
         /// </summary>
         public string Back()
         {
@@ -499,6 +512,13 @@ namespace AndroidStandIn
                 var alert = Alerts.Dequeue();
                 Do(() => alert.Args.SetResult(false));
                 return "closed the alert";
+            }
+            if (OpenPicker != null)
+            {
+                var picker = OpenPicker;
+                OpenPicker = null;
+                Do(() => ((IVisualElementController)picker).SetValueFromRenderer(Touch.FocusKey, false));
+                return "closed the picker";
             }
             string result = "back";
             Do(() =>
