@@ -22,7 +22,7 @@ namespace AndroidStandIn
     {
         private static bool DumpControl(Element e, StringBuilder sb, int depth)
         {
-            string id = string.IsNullOrEmpty(e.StyleId) ? "" : "#" + e.StyleId;
+            string id = Id(e);
             switch (e)
             {
                 case SfRadioButton radio:

@@ -344,13 +344,18 @@ namespace AndroidStandIn
         public void Settle() => Loop.Settle(TimeSpan.FromMilliseconds(250), TimeSpan.FromSeconds(30));
 
         /// <summary>
+        /// The top modal page, else MainPage.
+        /// </summary>
+        public Page TopPage => App?.MainPage?.Navigation.ModalStack.LastOrDefault() ?? App?.MainPage;
+
+        /// <summary>
         /// The page a person would see: the top modal, else MainPage, drilled through containers.
         /// </summary>
         public Page CurrentPage
         {
             get
             {
-                Page page = App?.MainPage?.Navigation.ModalStack.LastOrDefault() ?? App?.MainPage;
+                Page page = TopPage;
                 while (true)
                 {
                     switch (page)

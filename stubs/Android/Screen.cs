@@ -26,12 +26,11 @@ namespace AndroidStandIn
                 sb.AppendLine($"[status bar {bar}]");
             }
             var modals = app.MainPage?.Navigation.ModalStack;
-            Page root = modals != null && modals.Count > 0 ? modals[modals.Count - 1] : app.MainPage;
             if (modals != null && modals.Count > 0)
             {
                 sb.AppendLine($"(modal {modals.Count} over {Describe(app.MainPage)})");
             }
-            DumpPage(root, sb, 0);
+            DumpPage(phone.TopPage, sb, 0);
             if (phone.OpenPicker != null)
             {
                 sb.AppendLine($"Picker dialog{Id(phone.OpenPicker)}: {string.Join(" | ", phone.OpenPicker.Items)}");

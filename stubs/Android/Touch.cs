@@ -165,13 +165,18 @@ namespace AndroidStandIn
         }
 
         /// <summary>
-        /// The row (list cell or collection item) an element sits in, if any.
+        /// Whether the element is a row: a list cell, a collection item or a third-party list's row.
+        /// </summary>
+        internal static bool IsRow(Element e) => e is Cell || e.Parent is ItemsView || IsRowOfControl(e);
+
+        /// <summary>
+        /// The row an element sits in, if any.
         /// </summary>
         internal static Element RowOf(Element e)
         {
             for (var p = e; p != null; p = p.Parent)
             {
-                if (p is Cell || p.Parent is ItemsView || IsRowOfControl(p))
+                if (IsRow(p))
                 {
                     return p;
                 }
@@ -199,7 +204,7 @@ namespace AndroidStandIn
 
         private string TapOnLoop(string target)
         {
-            Page top = App?.MainPage?.Navigation.ModalStack.LastOrDefault() ?? App?.MainPage;
+            Page top = TopPage;
             var flyout = FindFlyout(top);
             if (flyout != null && !flyout.IsPresented && Touch.Is("menu", target))
             {
@@ -273,7 +278,7 @@ namespace AndroidStandIn
                     return $"row {Screen.RowText(row)}";
                 }
             }
-            foreach (var row in elements.Where(e => e is Cell || e.Parent is ItemsView || Touch.IsRowOfControl(e)))
+            foreach (var row in elements.Where(Touch.IsRow))
             {
                 if (Screen.RowText(row).IndexOf(target, StringComparison.OrdinalIgnoreCase) >= 0 && TapRow(row))
                 {
@@ -387,7 +392,7 @@ namespace AndroidStandIn
             {
                 var elements = Touch.Walk(CurrentPage).ToList();
                 var toggle = elements.FirstOrDefault(e => (e is Switch || e is CheckBox) && Touch.Is(e.StyleId, target))
-                    ?? elements.Where(e => e is Cell || e.Parent is ItemsView || Touch.IsRowOfControl(e))
+                    ?? elements.Where(Touch.IsRow)
                         .Where(r => Screen.RowText(r).IndexOf(target, StringComparison.OrdinalIgnoreCase) >= 0)
                         .Select(r => Touch.Walk(r).ToList())
                         .Select(row => row.Skip(Math.Max(0, row.FindIndex(e => Touch.Is(Touch.TextOf(e), target)))).Concat(row)
@@ -523,7 +528,7 @@ namespace AndroidStandIn
             string result = "back";
             Do(() =>
             {
-                Page top = App?.MainPage?.Navigation.ModalStack.LastOrDefault() ?? App?.MainPage;
+                Page top = TopPage;
                 var flyout = FindFlyout(top);
                 if (flyout != null && flyout.IsPresented)
                 {
