@@ -67,6 +67,17 @@ namespace RalteLor.Tests.App
             }
         }
 
+        /// <summary>
+        /// Changes the backend stand-in's state under its lock.
+        /// </summary>
+        protected void Change(Action<Backend.BackendState> change)
+        {
+            lock (Session.Backend.State.Sync)
+            {
+                change(Session.Backend.State);
+            }
+        }
+
         public void Dispose() => _session?.Dispose();
     }
 }

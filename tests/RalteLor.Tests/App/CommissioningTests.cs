@@ -52,14 +52,13 @@ namespace RalteLor.Tests.App
         [Fact]
         public void J17_J19_a_known_modlet_rejoins_and_pairs_the_remote_near_it()
         {
-            var state = Session.Backend.State;
-            lock (state.Sync)
+            Change(s =>
             {
-                var account = state.FindAccount(Email);
-                account.Modlets.Add(new Modlet { Id = 505, Name = "Porch", Mac = state.Plug.CloudMac, LocationId = 11, RemoteNear = true });
+                var account = s.FindAccount(Email);
+                account.Modlets.Add(new Modlet { Id = 505, Name = "Porch", Mac = s.Plug.CloudMac, LocationId = 11, RemoteNear = true });
                 account.FindDevice(17).ModletId = 505;
                 account.FindDevice(17).Channel = 1;
-            }
+            });
             LogInToHome();
             JoinPlugAndSubmit("sunflower42");
             WaitFor("Your previous settings have been restored!");
@@ -118,11 +117,7 @@ namespace RalteLor.Tests.App
         [Fact]
         public void J19_no_remote_near_the_modlet_leads_to_page_9_whose_try_again_starts_over()
         {
-            var state = Session.Backend.State;
-            lock (state.Sync)
-            {
-                state.FindAccount(Email).FindModlet(503).Thermostat = null;
-            }
+            Change(s => s.FindAccount(Email).FindModlet(503).Thermostat = null);
             LogInToHome();
             Run("tap Office Fan");
             WaitFor("ADD REMOTE");

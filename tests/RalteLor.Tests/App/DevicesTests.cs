@@ -252,14 +252,6 @@ namespace RalteLor.Tests.App
 
         private static Account Ann(BackendState s) => s.FindAccount(Email);
 
-        private void Change(Action<BackendState> change)
-        {
-            lock (Session.Backend.State.Sync)
-            {
-                change(Session.Backend.State);
-            }
-        }
-
         private T Read<T>(Func<Account, T> read)
         {
             lock (Session.Backend.State.Sync)

@@ -21,10 +21,7 @@ namespace RalteLor.Tests.App
         [Fact]
         public void J20_the_summary_shows_the_weeks_and_months_usage_savings_and_cost_at_the_users_price_and_the_hog()
         {
-            lock (Session.Backend.State.Sync)
-            {
-                Session.Backend.State.FindAccount(Email).Settings.ElectricityPrice = 0.25;
-            }
+            Change(s => s.FindAccount(Email).Settings.ElectricityPrice = 0.25);
             LogInToHome();
             Run("tap Summary");
             WaitFor("This Week's Usage");

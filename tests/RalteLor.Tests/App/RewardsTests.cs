@@ -163,13 +163,5 @@ namespace RalteLor.Tests.App
             Phone.Loop.Skip(TimeSpan.FromMinutes(minutes));
             Phone.Settle();
         }
-
-        private void Change(Action<BackendState> change)
-        {
-            lock (Session.Backend.State.Sync)
-            {
-                change(Session.Backend.State);
-            }
-        }
     }
 }

@@ -132,10 +132,7 @@ namespace RalteLor.Tests.App
         [InlineData("C", "27", "22", "29", "21")]
         public void J26_pet_mode_temperatures_are_set_on_the_dial_in_the_preferred_unit_and_kept_in_F(string unit, string pet, string user, string newPet, string newUser)
         {
-            lock (Session.Backend.State.Sync)
-            {
-                Account.TemperatureUnit = unit;
-            }
+            Change(s => Account.TemperatureUnit = unit);
             OpenSchedules();
             Run("tap Weekday Cooling");
             Run("tap PET MODE SETTINGS");
@@ -175,10 +172,7 @@ namespace RalteLor.Tests.App
         public void Toggling_or_deleting_a_schedule_the_server_no_longer_has_shows_the_apps_alert()
         {
             OpenSchedules();
-            lock (Session.Backend.State.Sync)
-            {
-                Account.Schedules.RemoveAll(s => s.Name == "Weekday Cooling");
-            }
+            Change(s => Account.Schedules.RemoveAll(x => x.Name == "Weekday Cooling"));
 
             Run("toggle Weekday Cooling");
             WaitFor("Alert: \"Error\" Changes not saved!");
