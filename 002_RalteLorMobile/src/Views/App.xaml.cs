@@ -8,8 +8,6 @@ using Xamarin.Forms.Xaml;
 using Syncfusion.Licensing;
 using RalteLor.Mobile.ViewHelpers;
 
-[assembly: XamlCompilation(XamlCompilationOptions.Compile)]
-
 namespace RalteLor.Mobile.Views
 {
 	[XamlCompilation(XamlCompilationOptions.Compile)]

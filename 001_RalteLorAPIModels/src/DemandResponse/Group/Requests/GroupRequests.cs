@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using RalteLor.API.Models.Common;
 using RalteLor.API.Models.DemandResponse.Common;
-using SytavioDR = RalteLor.API.Models.DemandResponse.ObjectModels.Sytavio;
-using GEDR = RalteLor.API.Models.DemandResponse.ObjectModels.GE;
-using LGEDR = RalteLor.API.Models.DemandResponse.ObjectModels.LGE;
-using DalberaDR = RalteLor.API.Models.DemandResponse.ObjectModels.Dalbera;
-using MyModletDR = RalteLor.API.Models.DemandResponse.ObjectModels.MyModlet;
+using Sytavio = RalteLor.API.Models.DemandResponse.ObjectModels.Sytavio;
+using GE = RalteLor.API.Models.DemandResponse.ObjectModels.GE;
+using LGE = RalteLor.API.Models.DemandResponse.ObjectModels.LGE;
+using Dalbera = RalteLor.API.Models.DemandResponse.ObjectModels.Dalbera;
+using MyModlet = RalteLor.API.Models.DemandResponse.ObjectModels.MyModlet;
 
 namespace RalteLor.API.Models.DemandResponse.Group.Requests
 {
@@ -46,15 +46,15 @@ namespace RalteLor.API.Models.DemandResponse.Group.Requests
         [JsonProperty("loadTypes")]
         public List<DRLoadTypes> LoadTypes { get; set; }
         [JsonProperty("myModletGroup")]
-        public MyModletDR.DRGroup MyModletGroup { get; set; }
+        public MyModlet.DRGroup MyModletGroup { get; set; }
         [JsonProperty("sytavioGroup")]
-        public SytavioDR.DRGroup SytavioGroup { get; set; }
+        public Sytavio.DRGroup SytavioGroup { get; set; }
         [JsonProperty("lgeGroup")]
-        public LGEDR.DRGroup LGEGroup { get; set; }
+        public LGE.DRGroup LGEGroup { get; set; }
         [JsonProperty("geGroup")]
-        public GEDR.DRGroup GEGroup { get; set; }
+        public GE.DRGroup GEGroup { get; set; }
         [JsonProperty("dalberaGroup")]
-        public DalberaDR.DRGroup DalberaGroup { get; set; }
+        public Dalbera.DRGroup DalberaGroup { get; set; }
     }
 
     /// <summary>

@@ -2,11 +2,11 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using RalteLor.API.Models.Common.Responses;
-using SytavioDR = RalteLor.API.Models.DemandResponse.ObjectModels.Sytavio;
-using GEDR = RalteLor.API.Models.DemandResponse.ObjectModels.GE;
-using LGEDR = RalteLor.API.Models.DemandResponse.ObjectModels.LGE;
-using MyModletDR = RalteLor.API.Models.DemandResponse.ObjectModels.MyModlet;
-using DalberaDR = RalteLor.API.Models.DemandResponse.ObjectModels.Dalbera;
+using Sytavio = RalteLor.API.Models.DemandResponse.ObjectModels.Sytavio;
+using GE = RalteLor.API.Models.DemandResponse.ObjectModels.GE;
+using LGE = RalteLor.API.Models.DemandResponse.ObjectModels.LGE;
+using MyModlet = RalteLor.API.Models.DemandResponse.ObjectModels.MyModlet;
+using Dalbera = RalteLor.API.Models.DemandResponse.ObjectModels.Dalbera;
 using RalteLor.API.Models.DemandResponse.Common;
 
 namespace RalteLor.API.Models.DemandResponse.Group.Responses
@@ -17,15 +17,15 @@ namespace RalteLor.API.Models.DemandResponse.Group.Responses
     public class GetAll : APIResponse
     {
         [JsonProperty("sytavioGroups")]
-        public List<SytavioDR.DRGroup> SytavioGroups { get; set; }
+        public List<Sytavio.DRGroup> SytavioGroups { get; set; }
         [JsonProperty("myModletGroups")]
-        public List<MyModletDR.DRGroup> MyModletGroups { get; set; }
+        public List<MyModlet.DRGroup> MyModletGroups { get; set; }
         [JsonProperty("lgeGroups")]
-        public List<LGEDR.DRGroup> LGEGroups { get; set; }
+        public List<LGE.DRGroup> LGEGroups { get; set; }
         [JsonProperty("geGroups")]
-        public List<GEDR.DRGroup> GEGroups { get; set; }
+        public List<GE.DRGroup> GEGroups { get; set; }
         [JsonProperty("dalberaGroups")]
-        public List<DalberaDR.DRGroup> DalberaGroups { get; set; }
+        public List<Dalbera.DRGroup> DalberaGroups { get; set; }
     }
 
     /// <summary>
@@ -34,15 +34,15 @@ namespace RalteLor.API.Models.DemandResponse.Group.Responses
     public class Create : APIResponse
     {
         [JsonProperty("myModletGroup")]
-        public MyModletDR.DRGroup MyModletGroup { get; set; }
+        public MyModlet.DRGroup MyModletGroup { get; set; }
         [JsonProperty("sytavioGroup")]
-        public SytavioDR.DRGroup SytavioGroup { get; set; }
+        public Sytavio.DRGroup SytavioGroup { get; set; }
         [JsonProperty("lgeGroup")]
-        public LGEDR.DRGroup LGEGroup { get; set; }
+        public LGE.DRGroup LGEGroup { get; set; }
         [JsonProperty("geGroup")]
-        public GEDR.DRGroup GEGroup { get; set; }
+        public GE.DRGroup GEGroup { get; set; }
         [JsonProperty("dalberaGroup")]
-        public DalberaDR.DRGroup DalberaGroup { get; set; }
+        public Dalbera.DRGroup DalberaGroup { get; set; }
     }
 
     /// <summary>
@@ -51,15 +51,15 @@ namespace RalteLor.API.Models.DemandResponse.Group.Responses
     public class GetById : APIResponse
     {
         [JsonProperty("myModletGroup")]
-        public MyModletDR.DRGroup MyModletGroup { get; set; }
+        public MyModlet.DRGroup MyModletGroup { get; set; }
         [JsonProperty("sytavioGroup")]
-        public SytavioDR.DRGroup SytavioGroup { get; set; }
+        public Sytavio.DRGroup SytavioGroup { get; set; }
         [JsonProperty("lgeGroup")]
-        public LGEDR.DRGroup LGEGroup { get; set; }
+        public LGE.DRGroup LGEGroup { get; set; }
         [JsonProperty("geGroup")]
-        public GEDR.DRGroup GEGroup { get; set; }
+        public GE.DRGroup GEGroup { get; set; }
         [JsonProperty("dalberaGroup")]
-        public DalberaDR.DRGroup DalberaGroup { get; set; }
+        public Dalbera.DRGroup DalberaGroup { get; set; }
         [JsonProperty("loadType")]
         public DRLoadTypes LoadType { get; set; }
     }

@@ -112,8 +112,8 @@ namespace RalteLor.API.Models.MyModlet.ViewModels.DashboardData
                 this.TotalCasesResolved += p.CasesResolved;
             }
 
-            // Never negative: it comes to the last day's new cases plus its CasesOpen, because
-            // every resolved case was created on an earlier day.
+            // This can be negative, because resolved totals come from the chained CasesCreated
+            // values, which include carried-over open cases.
             this.TotalCasesOpen = this.TotalCasesCreated - this.TotalCasesResolved;
 
             // Hours range from 0 to 11, minutes and seconds from 0 to 59.
