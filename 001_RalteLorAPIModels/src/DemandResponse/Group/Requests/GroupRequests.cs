@@ -3,14 +3,15 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using RalteLor.API.Models.Common;
 using RalteLor.API.Models.DemandResponse.Common;
-using Sytavio = RalteLor.API.Models.DemandResponse.ObjectModels.Sytavio;
-using GE = RalteLor.API.Models.DemandResponse.ObjectModels.GE;
-using LGE = RalteLor.API.Models.DemandResponse.ObjectModels.LGE;
-using Dalbera = RalteLor.API.Models.DemandResponse.ObjectModels.Dalbera;
-using MyModlet = RalteLor.API.Models.DemandResponse.ObjectModels.MyModlet;
 
 namespace RalteLor.API.Models.DemandResponse.Group.Requests
 {
+    using Sytavio = RalteLor.API.Models.DemandResponse.ObjectModels.Sytavio;
+    using GE = RalteLor.API.Models.DemandResponse.ObjectModels.GE;
+    using LGE = RalteLor.API.Models.DemandResponse.ObjectModels.LGE;
+    using Dalbera = RalteLor.API.Models.DemandResponse.ObjectModels.Dalbera;
+    using MyModlet = RalteLor.API.Models.DemandResponse.ObjectModels.MyModlet;
+
     /// <summary>
     /// The load type is needed to pick the platform whose group id is deleted.
     /// </summary>

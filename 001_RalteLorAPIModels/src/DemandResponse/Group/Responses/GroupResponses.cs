@@ -2,15 +2,16 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using RalteLor.API.Models.Common.Responses;
-using Sytavio = RalteLor.API.Models.DemandResponse.ObjectModels.Sytavio;
-using GE = RalteLor.API.Models.DemandResponse.ObjectModels.GE;
-using LGE = RalteLor.API.Models.DemandResponse.ObjectModels.LGE;
-using MyModlet = RalteLor.API.Models.DemandResponse.ObjectModels.MyModlet;
-using Dalbera = RalteLor.API.Models.DemandResponse.ObjectModels.Dalbera;
 using RalteLor.API.Models.DemandResponse.Common;
 
 namespace RalteLor.API.Models.DemandResponse.Group.Responses
 {
+    using Sytavio = RalteLor.API.Models.DemandResponse.ObjectModels.Sytavio;
+    using GE = RalteLor.API.Models.DemandResponse.ObjectModels.GE;
+    using LGE = RalteLor.API.Models.DemandResponse.ObjectModels.LGE;
+    using MyModlet = RalteLor.API.Models.DemandResponse.ObjectModels.MyModlet;
+    using Dalbera = RalteLor.API.Models.DemandResponse.ObjectModels.Dalbera;
+
     /// <summary>
     /// One list per platform, so the lists of all platforms come back in one response.
     /// </summary>
