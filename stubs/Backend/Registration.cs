@@ -91,7 +91,7 @@ internal static partial class Api
         var key = c.State.QuickKeys.TryGetValue(quick, out string full) ? FindKey(c.State, full) : null;
         if (key == null)
         {
-            return Fail<RegRes.CheckQuickRegistrationKey>("Quick key was not found.", ErrorType.QuickKeyNotFound);
+            return Fail<RegRes.CheckQuickRegistrationKey>("Quick key was not found.", ErrorType.InvalidQuickKey);
         }
         if (key.ActivatedAt != null)
         {

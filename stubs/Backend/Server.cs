@@ -325,7 +325,7 @@ internal sealed class ErrorTypeConverter : JsonConverter<ErrorType>
     {
         "None", "Success", "System", "TimeOut", "DefaultFailure", "ErrorCaught", "PasswordIncorrect", "ServiceDown",
         "ConnectionFailed", "GeneralUserFacingError", "NullAPIResponse", "WebServiceResponseParse", "NoUserFound",
-        "InvalidRequestModel", "InvalidQuickKey", "QuickKeyNotFound", "RegistrationKeyAlreadyUsed",
+        "InvalidRequestModel", "InvalidQuickKey", "RegistrationKeyAlreadyUsed",
         "LoginIncorrectTempPasswordOrEmail", "RequestTimeOut", "RequestTimedOut", "CouldNotMakeWebRequest",
         "NoInternetNetwork", "NoInternetConnection", "Unknown"
     };
