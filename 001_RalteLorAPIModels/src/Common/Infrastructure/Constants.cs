@@ -18,16 +18,6 @@ namespace RalteLor.API.Models.Common.Infrastructure
         public const int ClientDRIdModulus = 100;
 
         /// <summary>
-        /// US states (and DC) by postal abbreviation, as an address's state is stored.
-        /// </summary>
-        public static readonly string[] States =
-        {
-            "AL", "AK", "AZ", "AR", "CA", "CO", "CT", "DE", "DC", "FL", "GA", "HI", "ID", "IL", "IN", "IA", "KS",
-            "KY", "LA", "ME", "MD", "MA", "MI", "MN", "MS", "MO", "MT", "NE", "NV", "NH", "NJ", "NM", "NY", "NC",
-            "ND", "OH", "OK", "OR", "PA", "RI", "SC", "SD", "TN", "TX", "UT", "VT", "VA", "WA", "WV", "WI", "WY"
-        };
-
-        /// <summary>
         /// Major versions are strings, and most are two digits with a leading zero. Compare them as
         /// strings, because "02" is not equal to "2". The WiFi basic modlet value "999" has three
         /// characters, so code that assumes a fixed width will not match it.

@@ -8,7 +8,7 @@ using Xamarin.Essentials;
 using RalteLor.Mobile.Services;
 using RalteLor.Mobile.ViewHelpers;
 using RalteLor.API.Models.Common;
-using RalteLor.API.Models.Common.Infrastructure;
+using RalteLor.API.Models.Extensions;
 
 namespace RalteLor.Mobile.Views.Registration
 {
