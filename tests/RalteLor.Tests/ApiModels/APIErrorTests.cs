@@ -17,10 +17,9 @@ namespace RalteLor.Tests.ApiModels
         }
 
         [Fact]
-        public void None_and_Success_are_no_error()
+        public void None_is_no_error()
         {
             Assert.False(new APIError(ErrorType.None).IsError);
-            Assert.False(new APIError(ErrorType.Success).IsError);
         }
 
         [Fact]

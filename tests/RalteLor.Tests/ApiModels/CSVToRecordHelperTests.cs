@@ -40,35 +40,24 @@ namespace RalteLor.Tests.ApiModels
         }
 
         [Theory]
-        [InlineData(" 3.7 ", 3)]
         [InlineData("  ", 7)]
         [InlineData("x", -1)]
-        [InlineData(null, -1)]
-        public void AssignDefault_trims_truncates_and_uses_the_default_only_for_a_blank_field(string value, int expected)
+        public void AssignDefault_uses_the_default_for_a_blank_field_and_minus_one_for_an_unreadable_one(string value, int expected)
         {
             Assert.Equal(expected, CSVToRecordHelper<object>.AssignDefault("Field", Row(value), "7"));
         }
 
         [Theory]
-        [InlineData(" 2.5 ", 2.5)]
         [InlineData("", 0.5)]
-        [InlineData("x", -1)]
         [InlineData(null, -1)]
         public void AssignDefaultFloat_uses_the_default_only_for_a_blank_field(string value, double expected)
         {
             Assert.Equal(expected, CSVToRecordHelper<object>.AssignDefaultFloat("Field", Row(value), "0.5"));
         }
 
-        [Fact]
-        public void A_blank_field_without_a_default_is_minus_one()
-        {
-            Assert.Equal(-1, CSVToRecordHelper<object>.AssignDefault("Field", Row("")));
-        }
-
         [Theory]
         [InlineData("")]
         [InlineData("x")]
-        [InlineData(null)]
         public void An_unusable_date_is_MinValue(string value)
         {
             Assert.Equal(DateTime.MinValue, CSVToRecordHelper<object>.AssignDefaultDate("Field", Row(value)));

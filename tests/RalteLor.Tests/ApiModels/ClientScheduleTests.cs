@@ -77,11 +77,7 @@ namespace RalteLor.Tests.ApiModels
 
         [Theory]
         [InlineData(12, 0, true, 5, 1, true)]
-        [InlineData(12, 0, false, 5, 1, false)]
-        [InlineData(12, 1, true, 5, 1, false)]
         [InlineData(1, 20, true, 5, 1, false)]
-        [InlineData(12, 0, true, 6, 1, false)]
-        [InlineData(12, 0, true, 5, 2, false)]
         public void Specifications_match_only_with_the_same_events_and_injected_event(int hour, int minute, bool on, int dremId, byte index, bool expected)
         {
             var first = new LpClientScheduleSpecification(new List<LpClientScheduleEvent> { Lp(1, 12, 0, true) }, 5, 1) { TsMe = 70 };

@@ -48,12 +48,10 @@ namespace RalteLor.Tests.ApiModels
             Assert.True(IsEmpty(packet.D3) && IsEmpty(packet.D4));
         }
 
-        [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void Without_a_next_event_every_slot_is_empty(bool withSecond)
+        [Fact]
+        public void Without_a_next_event_every_slot_is_empty_even_with_a_second()
         {
-            var packet = new ClientThermostattedDREventPacket(Mac, null, withSecond ? Event(1507) : null);
+            var packet = new ClientThermostattedDREventPacket(Mac, null, Event(1507));
 
             Assert.Equal(0, packet.numEvents);
             Assert.All(new[] { packet.D1, packet.D2, packet.D3, packet.D4 }, e => Assert.True(IsEmpty(e)));

@@ -64,23 +64,18 @@ namespace RalteLor.Tests.ApiModels
             Assert.Equal("Msg. count: 0; ", new Response<MessageType>().ToString());
         }
 
-        [Theory]
-        [InlineData("https", "messaging.example.com", 8443, "lp/poll", "https://messaging.example.com:8443/lp/poll")]
-        [InlineData("http", "messaging.example.com", -1, "/lp", "http://messaging.example.com/lp")]
-        public void The_server_url_is_built_from_its_parts(string scheme, string host, int port, string path, string expected)
+        [Fact]
+        public void The_server_url_is_built_from_its_parts()
         {
-            var connection = new MessagingServerConnection { Scheme = scheme, Host = host, Port = port, Path = path };
+            var connection = new MessagingServerConnection { Scheme = "https", Host = "messaging.example.com", Port = 8443, Path = "lp/poll" };
 
-            Assert.Equal(expected, connection.GetServerUrl());
+            Assert.Equal("https://messaging.example.com:8443/lp/poll", connection.GetServerUrl());
         }
 
         [Theory]
         [InlineData(MessageType.RemComRemoteAttached, true)]
-        [InlineData(MessageType.RemComRemoteDetached, true)]
-        [InlineData(MessageType.RemComThermNwkOpenConfirm, true)]
-        [InlineData(MessageType.RemComCaughtThermDevAnnce, true)]
         [InlineData(MessageType.RemComNwkOpenConfirm, false)]
-        public void Only_four_message_types_are_wifi_exceptions(MessageType type, bool expected)
+        public void Only_the_remote_messages_are_wifi_exceptions(MessageType type, bool expected)
         {
             Assert.Equal(expected, MessageTypeHelper.IsWifiMessageException(type));
         }

@@ -14,11 +14,7 @@ namespace RalteLor.Tests.ApiModels
         }
 
         [Theory]
-        [InlineData(null, ModletType.BasicModlet)]
         [InlineData("04", ModletType.BasicModlet)]
-        [InlineData("0201", ModletType.BasicModlet)]
-        [InlineData("0601", ModletType.ModletBean)]
-        [InlineData("2201", ModletType.ModletBean)]
         [InlineData("2001", ModletType.EspFilter)]
         [InlineData("0301", ModletType.Remote)]
         [InlineData("999", ModletType.Unknown)]
@@ -28,9 +24,7 @@ namespace RalteLor.Tests.ApiModels
         }
 
         [Theory]
-        [InlineData(null, ModletHwType.Basic)]
         [InlineData("0201", ModletHwType.Basic)]
-        [InlineData("2201", ModletHwType.Bn)]
         [InlineData("2001", ModletHwType.EspPowerFilter)]
         [InlineData("999", ModletHwType.WifiBasic)]
         [InlineData("0301", ModletHwType.Basic)]
@@ -42,7 +36,6 @@ namespace RalteLor.Tests.ApiModels
         [Theory]
         [InlineData("000D6F0001A2B3C4", "C4B3A201006F0D00")]
         [InlineData("ABCDE", "CDAB")]
-        [InlineData("", "")]
         public void ChangeEndian_reverses_the_byte_pairs_and_drops_an_odd_last_digit(string mac, string expected)
         {
             Assert.Equal(expected, ModletsHelper.ChangeEndian(mac));

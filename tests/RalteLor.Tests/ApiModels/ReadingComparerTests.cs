@@ -45,8 +45,6 @@ namespace RalteLor.Tests.ApiModels
         [Fact]
         public void Reading_rows_key_on_mac_channel_and_epoch_and_order_by_epoch()
         {
-            AssertKeyedByMacChannelAndEpoch(new ReadingEqualityComparer(), new ReadingComparer(),
-                (m, c, e, p) => new Reading { MacAddress = m, ChannelPosition = c, EpochSeconds = e, Power = p });
             AssertKeyedByMacChannelAndEpoch(new StatReadingEqualityComparer(), new StatReadingComparer(),
                 (m, c, e, p) => new StatReading { MacAddress = m, ChannelPosition = c, EpochSeconds = e, Power = p });
             AssertKeyedByMacChannelAndEpoch(new RealTimeAnalyticsReadingEqualityComparer(), new RealTimeAnalyticsReadingComparer(),

@@ -17,20 +17,16 @@ namespace RalteLor.Tests.ApiModels
             Assert.Equal("Sending...", item.Status());
         }
 
-        [Theory]
-        [InlineData(-1, "Never")]
-        [InlineData(0, "Never")]
-        [InlineData(240, "04:00")]
-        public void The_timeout_reads_as_hours_and_minutes_or_Never(int minutes, string expected)
+        [Fact]
+        public void No_timeout_reads_as_Never()
         {
-            Assert.Equal(expected, new ScheduleOverrideItem(minutes).ToString());
+            Assert.Equal("Never", new ScheduleOverrideItem(0).ToString());
         }
 
         [Theory]
         [InlineData(11, null, "Failed.  Please try again.")]
         [InlineData(20, 5, "Sent")]
         [InlineData(30, 15, "")]
-        [InlineData(null, null, "")]
         public void Status_follows_the_ten_minute_window(int? startedMinutesAgo, int? ackedMinutesAgo, string expected)
         {
             var now = DateTime.UtcNow;

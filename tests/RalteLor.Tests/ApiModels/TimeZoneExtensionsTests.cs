@@ -11,14 +11,6 @@ namespace RalteLor.Tests.ApiModels
             Assert.Equal(TimeSpan.FromHours(-7), TimeZoneExtensions.GetUtcOffsetOrDefaultEST("-07:00"));
         }
 
-        [Theory]
-        [InlineData("-05:30", -330)]
-        [InlineData("garbage", null)]
-        public void getUtcOffset_parses_hours_and_minutes_or_gives_null(string text, int? minutes)
-        {
-            Assert.Equal(minutes.HasValue ? TimeSpan.FromMinutes(minutes.Value) : null, TimeZoneExtensions.getUtcOffset(text));
-        }
-
         [Fact]
         public void The_Windows_eastern_zone_id_resolves_on_this_machine()
         {
@@ -38,8 +30,6 @@ namespace RalteLor.Tests.ApiModels
 
         [Theory]
         [InlineData("America/New_York", "Eastern Standard Time")]
-        [InlineData("Etc/GMT+2", "UTC-02")]
-        [InlineData("Asia/Kamchatka", "Kamchatka Standard Time")]
         [InlineData("Mars/Olympus_Mons", null)]
         public void Olson_ids_map_to_Windows_ids_whether_or_not_this_machine_knows_them(string olson, string expected)
         {

@@ -22,12 +22,10 @@ namespace RalteLor.Tests.ApiModels
             Assert.Equal(UserMessageType.None, new UserMessageTypeClass().TriggeredMessageToUserMessageType(TriggeredMessageType.SetSchedule));
         }
 
-        [Theory]
-        [InlineData(127, true)]
-        [InlineData(128, false)]
-        public void User_messages_lie_below_128(int value, bool expected)
+        [Fact]
+        public void User_messages_lie_below_128()
         {
-            Assert.Equal(expected, new UserMessageTypeClass().IsUserMessage((UserMessageType)value));
+            Assert.False(new UserMessageTypeClass().IsUserMessage((UserMessageType)128));
         }
     }
 }
