@@ -1,11 +1,13 @@
 // Stand-in for the time the phone skips ahead, as the app's System.Timers.Timer objects see it: the
 // runtime's timer queue runs on real time, so a timer that would have fallen due in the skipped
-// time fires now, once for each time it would have, and keeps its period from there.
+// time fires now, once for each time it would have, and keeps its period from there. Time skipped
+// earlier counts toward a timer until it fires or is started again.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -16,6 +18,14 @@ namespace AndroidStandIn
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         private static readonly Type QueueType = typeof(System.Threading.Timer).Assembly.GetType("System.Threading.TimerQueue");
         private static readonly Type TimerType = typeof(System.Threading.Timer).Assembly.GetType("System.Threading.TimerQueueTimer");
+        private static readonly ConditionalWeakTable<object, SkippedSinceStart> Earlier = new ConditionalWeakTable<object, SkippedSinceStart>();
+
+        /// <summary>The time skipped so far for a timer that has not fired since it was started at <see cref="Start"/>.</summary>
+        private sealed class SkippedSinceStart
+        {
+            public long Start;
+            public long Milliseconds;
+        }
 
         /// <summary>
         /// Fires the System.Timers.Timer callbacks due within the skipped time, on the thread pool
@@ -45,9 +55,18 @@ namespace AndroidStandIn
                     {
                         continue;
                     }
-                    long overdue = now + (long)skipped.TotalMilliseconds - (Field<long>(timer, "_startTicks") + dueTime);
+                    long start = Field<long>(timer, "_startTicks");
+                    var earlier = Earlier.GetValue(timer, _ => new SkippedSinceStart { Start = start });
+                    if (earlier.Start != start)
+                    {
+                        earlier.Start = start;
+                        earlier.Milliseconds = 0;
+                    }
+                    earlier.Milliseconds += (long)skipped.TotalMilliseconds;
+                    long overdue = now + earlier.Milliseconds - (start + dueTime);
                     if (overdue >= 0)
                     {
+                        Earlier.Remove(timer);
                         due.Add((timer, overdue, Field<uint>(timer, "_period")));
                     }
                 }

@@ -150,7 +150,11 @@ namespace PhoneHost
 
         public void Dispose()
         {
-            Backend?.DisposeAsync().AsTask().GetAwaiter().GetResult();
+            // On the thread pool: the backend's continuations must not wait for the phone's loop, which no longer runs.
+            if (Backend != null)
+            {
+                Task.Run(() => Backend.DisposeAsync().AsTask()).GetAwaiter().GetResult();
+            }
             if (_ownsStorage && Directory.Exists(_storage))
             {
                 Directory.Delete(_storage, true);
