@@ -48,10 +48,6 @@ namespace AndroidStandIn
                     error = error.InnerException;
                 }
                 sb.AppendLine($"!! the app threw {error.GetType().Name}: {error.Message}");
-                if (System.Environment.GetEnvironmentVariable("PHONE_TRACE") != null)
-                {
-                    sb.AppendLine(error.StackTrace);
-                }
             }
             return sb.ToString();
         }

@@ -244,23 +244,14 @@ namespace AndroidStandIn
                     Attach(inRow);
                 }
                 var hit = Touch.CoverOf(e) ?? e;
-                if (hit is Button button)
+                if (hit is Button || hit is ImageButton)
                 {
-                    if (!button.IsEnabled)
+                    if (!((VisualElement)hit).IsEnabled)
                     {
                         return $"{target} is disabled";
                     }
-                    button.SendClicked();
-                    return $"button {target}";
-                }
-                if (hit is ImageButton imageButton)
-                {
-                    if (!imageButton.IsEnabled)
-                    {
-                        return $"{target} is disabled";
-                    }
-                    imageButton.SendClicked();
-                    return $"image button {target}";
+                    ((IButtonController)hit).SendClicked();
+                    return $"{(hit is Button ? "button" : "image button")} {target}";
                 }
                 var row = Touch.RowOf(hit);
                 if (Touch.TapControl(hit))
