@@ -129,7 +129,7 @@ internal static partial class Api
         });
     }
 
-    private static bool SameMac(string a, string b) => string.Equals(a?.Trim(), b, StringComparison.OrdinalIgnoreCase);
+    internal static bool SameMac(string a, string b) => string.Equals(a?.Trim(), b, StringComparison.OrdinalIgnoreCase);
 
     /// <summary>
     /// M-37: the plug is found once it joined a network; the reply carries the user's appliances,
@@ -146,7 +146,7 @@ internal static partial class Api
         plug.Updated = false;
         var owned = a.FindModletByMac(plug.CloudMac);
         var type = (ModletType)plug.ModletType;
-        var location = a.FindLocation(owned?.LocationId) ?? a.DefaultLocation();
+        var location = a.LocationOrDefault(owned?.LocationId);
         var modlet = new ClientModlet(type)
         {
             ModletId = owned?.Id,
@@ -190,7 +190,7 @@ internal static partial class Api
     {
         var plug = c.State.Plug;
         var a = c.Account;
-        var body = c.Body.Obj("clientModlet") ?? new Newtonsoft.Json.Linq.JObject();
+        var body = c.Body.Obj("clientModlet");
         string mac = body.Str("macAddress") ?? body.Str("dongleMacAddress");
         if (!plug.Joined || !SameMac(mac, plug.CloudMac))
         {
@@ -221,9 +221,9 @@ internal static partial class Api
         }
         string name = body.Str("name");
         modlet.Name = string.IsNullOrWhiteSpace(name) ? modlet.Name ?? "Modlet " + modlet.Id : name.Trim();
-        modlet.LocationId = a.FindLocation(c.Body.Int("locationId"))?.Id ?? a.FindLocation(modlet.LocationId)?.Id ?? a.DefaultLocation()?.Id ?? 0;
+        modlet.LocationId = a.FindLocation(c.Body.Int("locationId"))?.Id ?? a.LocationOrDefault(modlet.LocationId)?.Id ?? 0;
         modlet.Online = true;
-        var device = a.FindDevice(c.Body.Obj("clientDevice")?.Int("deviceId"));
+        var device = a.FindDevice(c.Body.Obj("clientDevice").Int("deviceId"));
         if (device != null && device.ModletId != modlet.Id)
         {
             Attach(a, device, modlet, 1, c.Now);

@@ -104,7 +104,7 @@ internal static partial class Api
     private static SmartACViewModel SmartAcView(Call c, Modlet m)
     {
         var a = c.Account;
-        var location = a.FindLocation(m.LocationId) ?? a.DefaultLocation();
+        var location = a.LocationOrDefault(m.LocationId);
         DateTime seen = LastReading(m, c.Now);
         var devices = a.Devices.Where(d => d.ModletId == m.Id).ToList();
         var view = new SmartACViewModel
@@ -213,12 +213,12 @@ internal static partial class Api
     /// <summary>M-18: a new appliance; success is signalled by the absence of a status.</summary>
     private static DeviceRes.Create CreateDevice(Call c)
     {
-        var body = c.Body.Obj("device") ?? new Newtonsoft.Json.Linq.JObject();
+        var body = c.Body.Obj("device");
         string name = body.Str("deviceName");
         string error = CheckDeviceName(c.Account, name, null);
         if (error != null)
         {
-            return new DeviceRes.Create { DeviceId = 0, status = Err(error, ErrorType.InvalidRequestModel) };
+            return Fail<DeviceRes.Create>(error, ErrorType.InvalidRequestModel);
         }
         string type = body.Str("type");
         var device = new Device
@@ -252,7 +252,7 @@ internal static partial class Api
     /// <summary>M-19: renames, retypes and moves (modletId; 0 or null detaches) an appliance.</summary>
     private static DeviceRes.Update UpdateDevice(Call c)
     {
-        var body = c.Body.Obj("device") ?? new Newtonsoft.Json.Linq.JObject();
+        var body = c.Body.Obj("device");
         var device = c.Account.FindDevice(body.Int("deviceId"));
         if (device == null)
         {
@@ -329,7 +329,7 @@ internal static partial class Api
     /// <summary>M-23: renames a modlet and moves it to one of the user's locations (by id, else by name).</summary>
     private static SmartRes.Update UpdateSmartAc(Call c)
     {
-        var body = c.Body.Obj("modlet") ?? new Newtonsoft.Json.Linq.JObject();
+        var body = c.Body.Obj("modlet");
         var modlet = c.Account.FindModlet(body.Int("modletId"));
         if (modlet == null)
         {

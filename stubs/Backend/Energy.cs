@@ -72,7 +72,8 @@ internal static partial class Api
     private static EnergyUsageAndSummaryForMobile EnergyUsage(Call c)
     {
         bool sent = DateTimeOffset.TryParse(c.Body.Str("endDateUTC"), CultureInfo.InvariantCulture, DateTimeStyles.None, out var end);
-        DateTime today = (sent ? end.DateTime : DateTime.Now).Date;
+        DateTime clientNow = sent ? end.DateTime : DateTime.Now;
+        DateTime today = clientNow.Date;
         DateTime utcToday = c.Now.Date;
         DateTime sunday = today.AddDays(-(int)today.DayOfWeek);
         int weekDays = (today - sunday).Days + 1;
@@ -114,7 +115,7 @@ internal static partial class Api
                     PeriodName = p.Name,
                     NumberOfDaysInPeriod = p.Days,
                     StartDate = p.Start,
-                    EndDate = last == today ? (sent ? end.DateTime : DateTime.Now) : last.AddDays(1).AddSeconds(-1),
+                    EndDate = last == today ? clientNow : last.AddDays(1).AddSeconds(-1),
                     KWhUsed = Kwh(d, m, p.Start, p.Days, today)
                 });
             }
@@ -130,18 +131,19 @@ internal static partial class Api
                     });
                 }
             }
-            baseline += Kwh(d, m, lastMonth, lastMonthDays, today) / lastMonthDays * 1.15;
+            baseline += Used(item, "PreviousMonth") / lastMonthDays * 1.15;
             reply.EnergyUsage.Add(item);
         }
 
-        var hog = reply.EnergyUsage.OrderByDescending(e => e.Usage.First(u => u.PeriodName == "CurrentMonth").KWhUsed).FirstOrDefault();
+        var hog = reply.EnergyUsage.OrderByDescending(e => Used(e, "CurrentMonth")).FirstOrDefault();
         reply.SummaryTable["hogOfTheMonthId"] = hog?.DeviceId ?? 0;
         reply.AvgBaselineDailyUsageKWH = (float)Math.Round(baseline, 2);
         if (hog != null)
         {
-            float kwh = hog.Usage.First(u => u.PeriodName == "CurrentMonth").KWhUsed;
-            reply.Recommendations.Add($"Your {hog.DeviceName} used the most energy this month ({kwh:0.0} kWh). A schedule can switch it off while you are away.");
+            reply.Recommendations.Add($"Your {hog.DeviceName} used the most energy this month ({Used(hog, "CurrentMonth"):0.0} kWh). A schedule can switch it off while you are away.");
         }
         return reply;
     }
+
+    private static float Used(EnergyUsageDataForMobile item, string period) => item.Usage.First(u => u.PeriodName == period).KWhUsed;
 }

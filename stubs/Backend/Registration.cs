@@ -45,7 +45,7 @@ internal static partial class Api
         }
         var verification = new Verification { Code = RandomText(CodeChars, 6), IsUtility = utility };
         c.State.Verifications[email] = verification;
-        c.State.SendMail(email, "Your verification code", $"Your verification code is {verification.Code}");
+        c.State.SendMail(email, $"Your verification code is {verification.Code}");
         return new RegRes.ValidateEmail { ServerStatus = "sent", Attempt = "1", Id = email, RequestId = Guid.NewGuid().ToString("N") };
     }
 
@@ -163,7 +163,7 @@ internal static partial class Api
         }
         if (error != null)
         {
-            return new UserRes.Create { UserId = 0, status = Err(error, ErrorType.CannotCreateUser) };
+            return Fail<UserRes.Create>(error, ErrorType.CannotCreateUser);
         }
         string program = business ? "" : (b.Str("programName") ?? enrollment.ProgramName ?? "");
         var account = new Account

@@ -76,7 +76,7 @@ internal static partial class Api
             {
                 return Fail<SchedRes.PetModeChangeState>("This schedule was not found.", ErrorType.NotFound);
             }
-            var pet = schedule.PetMode ??= new PetModeViewModel { UserSetTemperature = 72, PetSetTemperature = 80 };
+            var pet = schedule.PetMode ??= DefaultPetMode();
             pet.IsOn = c.Body.Bool("finalState") ?? pet.IsOn;
             pet.PetSetTemperature = (float)(c.Body.Num("petSetTemperature") ?? pet.PetSetTemperature);
             pet.UserSetTemperature = (float)(c.Body.Num("userSetTemperature") ?? pet.UserSetTemperature);
@@ -84,6 +84,9 @@ internal static partial class Api
         });
         MyModlet(app, s, "GET", "/api/schedule/defaultsget", c => new SchedRes.DefaultsGet { DefaultSchedules = c.State.ScheduleTemplates });
     }
+
+    /// <summary>Pet mode as a schedule without one gets it: off, 72 °F for the user, 80 °F for the pet.</summary>
+    internal static PetModeViewModel DefaultPetMode() => new() { UserSetTemperature = 72, PetSetTemperature = 80 };
 
     private static ScheduleViewModel FindSchedule(Call c)
     {
@@ -94,7 +97,7 @@ internal static partial class Api
     /// <summary>Keeps only the account's appliances, each on this schedule alone, and stores it.</summary>
     private static void Save(Account a, ScheduleViewModel schedule)
     {
-        schedule.PetMode ??= new PetModeViewModel { UserSetTemperature = 72, PetSetTemperature = 80 };
+        schedule.PetMode ??= DefaultPetMode();
         schedule.Devices = schedule.Devices.Where(d => a.FindDevice(d.Id) != null).GroupBy(d => d.Id).Select(g => g.First()).ToList();
         foreach (var other in a.Schedules)
         {
@@ -149,12 +152,10 @@ internal static partial class Api
         }
         if (o.Obj("petMode") is JObject pet)
         {
-            schedule.PetMode = new PetModeViewModel
-            {
-                IsOn = pet.Bool("isOn") ?? false,
-                UserSetTemperature = (float)(pet.Num("userSetTemperature") ?? 72),
-                PetSetTemperature = (float)(pet.Num("petSetTemperature") ?? 80)
-            };
+            var mode = schedule.PetMode = DefaultPetMode();
+            mode.IsOn = pet.Bool("isOn") ?? false;
+            mode.UserSetTemperature = (float)(pet.Num("userSetTemperature") ?? mode.UserSetTemperature);
+            mode.PetSetTemperature = (float)(pet.Num("petSetTemperature") ?? mode.PetSetTemperature);
         }
         return schedule;
     }

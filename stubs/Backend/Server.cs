@@ -109,6 +109,7 @@ internal static partial class Api
     private const string XmlType = "application/xml";
 
     private static readonly JsonSerializerSettings JsonSettings = new() { Converters = { new ErrorTypeConverter() } };
+    private static readonly JsonSerializerSettings BodySettings = new() { DateParseHandling = DateParseHandling.None };
 
     /// <summary>Registers every endpoint, the outbox and a catch-all (HTTP 200 with an error body) for anything else.</summary>
     public static void MapAll(WebApplication app, BackendState s)
@@ -251,7 +252,7 @@ internal static partial class Api
         }
         try
         {
-            return JsonConvert.DeserializeObject<JObject>(text, new JsonSerializerSettings { DateParseHandling = DateParseHandling.None }) ?? new JObject();
+            return JsonConvert.DeserializeObject<JObject>(text, BodySettings) ?? new JObject();
         }
         catch (JsonException)
         {

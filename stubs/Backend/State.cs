@@ -32,8 +32,6 @@ public sealed class BackendState
     /// <summary>Every mail the stand-in "sent" (verification codes, temporary passwords).</summary>
     [JsonIgnore] public List<Mail> Outbox = new();
 
-    [JsonIgnore] public DateTime StartedUtc;
-
     /// <summary>Lock held while a request reads or changes the state.</summary>
     [JsonIgnore] public readonly object Sync = new();
 
@@ -47,7 +45,6 @@ public sealed class BackendState
     {
         var state = JsonConvert.DeserializeObject<BackendState>(File.ReadAllText(path));
         DateTime now = DateTime.UtcNow;
-        state.StartedUtc = now;
         state.ScheduleTemplates = state.TemplateSeeds.Select(t => t.ToViewModel(now)).ToList();
         var ids = new List<int> { 999 };
         foreach (var a in state.Accounts)
@@ -82,9 +79,9 @@ public sealed class BackendState
     }
 
     /// <summary>"Sends" a mail: keeps it in the outbox and writes one line to standard error.</summary>
-    public void SendMail(string to, string subject, string text)
+    public void SendMail(string to, string text)
     {
-        var mail = new Mail { To = to, Subject = subject, Text = text };
+        var mail = new Mail { To = to, Text = text };
         Outbox.Add(mail);
         Console.Error.WriteLine(mail.ToString());
     }
@@ -94,7 +91,6 @@ public sealed class BackendState
 public sealed class Mail
 {
     public string To;
-    public string Subject;
     public string Text;
 
     public override string ToString() => $"[mail to {To}] {Text}";
@@ -166,11 +162,14 @@ public sealed class Account
 
     public Modlet FindModlet(int? id) => Modlets.FirstOrDefault(m => m.Id == id);
 
-    public Modlet FindModletByMac(string mac) => Modlets.FirstOrDefault(m => string.Equals(m.Mac, mac?.Trim(), StringComparison.OrdinalIgnoreCase));
+    public Modlet FindModletByMac(string mac) => Modlets.FirstOrDefault(m => Api.SameMac(mac, m.Mac));
 
     public Device FindDevice(int? id) => Devices.FirstOrDefault(d => d.Id == id);
 
     public Location FindLocation(int? id) => Locations.FirstOrDefault(l => l.Id == id);
+
+    /// <summary>The location with this id, else the default one.</summary>
+    public Location LocationOrDefault(int? id) => FindLocation(id) ?? DefaultLocation();
 
     /// <summary>The location named "Default Location", else the first one.</summary>
     public Location DefaultLocation() => Locations.FirstOrDefault(l => l.Name.Trim().Equals("default location", StringComparison.OrdinalIgnoreCase)) ?? Locations.FirstOrDefault();
@@ -352,7 +351,7 @@ public sealed class ScheduleSeed
     public string Description = "";
     public List<int> Devices = new();
     public bool Activated = true;
-    public PetModeViewModel PetMode = new() { UserSetTemperature = 72, PetSetTemperature = 80 };
+    public PetModeViewModel PetMode = Api.DefaultPetMode();
     public List<EventSeed> Events = new();
     public int StartDaysAgo = 30;
     public int LengthDays = 365;

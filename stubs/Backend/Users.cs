@@ -73,7 +73,7 @@ internal static partial class Api
             return Fail<UserRes.PasswordReset>("We could not find an account with that e-mail address.", ErrorType.NoUserFound);
         }
         account.TempPassword = RandomText(PasswordChars, 8);
-        c.State.SendMail(account.Email, "Your temporary password", $"Your temporary password is {account.TempPassword}");
+        c.State.SendMail(account.Email, $"Your temporary password is {account.TempPassword}");
         return new UserRes.PasswordReset { ServerStatus = "sent", Attempt = "1", Id = account.UserId.ToString(), RequestId = Guid.NewGuid().ToString("N") };
     }
 
