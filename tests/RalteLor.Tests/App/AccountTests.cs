@@ -44,8 +44,7 @@ namespace RalteLor.Tests.App
             Run("answer OK");
             WaitFor("Window AC");
 
-            Run("tap menu");
-            Run("tap Logout");
+            OpenFromMenu("Logout");
             LogIn();
             WaitFor("Window AC");
             Assert.Empty(Phone.Alerts);
@@ -123,8 +122,7 @@ namespace RalteLor.Tests.App
         public void J6_log_out_returns_to_the_welcome_page_and_forgets_the_login()
         {
             LogInToHome();
-            Run("tap menu");
-            Run("tap Logout");
+            OpenFromMenu("Logout");
             Assert.Contains("== WelcomePage ==", Screen);
 
             Run("relaunch");

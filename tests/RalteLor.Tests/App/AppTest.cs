@@ -45,6 +45,12 @@ namespace RalteLor.Tests.App
             Run("tap Login");
         }
 
+        protected void OpenFromMenu(string item)
+        {
+            Run("tap menu");
+            Run($"tap {item}");
+        }
+
         /// <summary>
         /// Logs the seeded user in, refuses the text-message offer, and waits for the Devices tab.
         /// </summary>
@@ -75,6 +81,17 @@ namespace RalteLor.Tests.App
             lock (Session.Backend.State.Sync)
             {
                 change(Session.Backend.State);
+            }
+        }
+
+        /// <summary>
+        /// Reads the seeded user's account in the backend stand-in under its lock.
+        /// </summary>
+        protected T Read<T>(Func<Backend.Account, T> read)
+        {
+            lock (Session.Backend.State.Sync)
+            {
+                return read(Session.Backend.State.FindAccount(Email));
             }
         }
 

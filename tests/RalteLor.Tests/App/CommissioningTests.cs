@@ -40,13 +40,9 @@ namespace RalteLor.Tests.App
             Run("refresh");
 
             Assert.Contains("Label: Patio Heater | Label: Modlet: Porch", WaitFor("Patio Heater"));
-            var state = Session.Backend.State;
-            lock (state.Sync)
-            {
-                var modlet = state.FindAccount(Email).FindModletByMac("157DC24100A21300");
-                Assert.Equal(11, modlet.LocationId);
-                Assert.Contains(state.FindAccount(Email).Devices, d => d.Name == "Patio Heater" && d.Type == "Outdoor Heater" && d.ModletId == modlet.Id);
-            }
+            var modlet = Read(a => a.FindModletByMac("157DC24100A21300"));
+            Assert.Equal(11, modlet.LocationId);
+            Assert.Contains(Read(a => a.Devices.ToList()), d => d.Name == "Patio Heater" && d.Type == "Outdoor Heater" && d.ModletId == modlet.Id);
         }
 
         [Fact]
@@ -78,6 +74,7 @@ namespace RalteLor.Tests.App
         {
             LogInToHome();
             Run("wifi HomeNet");
+            Run("tap add");
             StartSetup();
             WaitFor("Check Your Connection", 30);
             Run("answer Ok");
@@ -104,13 +101,8 @@ namespace RalteLor.Tests.App
             Assert.Contains("It looks like you entered the wrong password.", Screen);
 
             Run("tap OKAY");
-            Run("tap LET'S BEGIN");
-            Run("tap NEXT");
-            Run("tap NEXT");
-            WaitFor("Select Network");
-            Run("tap HomeNet");
-            Run("type Password sunflower42");
-            Run("tap SUBMIT");
+            StartSetup();
+            SubmitHomeNet("sunflower42");
             WaitFor("Configure Your Modlet");
         }
 
@@ -131,7 +123,6 @@ namespace RalteLor.Tests.App
 
         private void StartSetup()
         {
-            Run("tap add");
             Run("tap LET'S BEGIN");
             Run("tap NEXT");
             Run("tap NEXT");
@@ -143,7 +134,13 @@ namespace RalteLor.Tests.App
         private void JoinPlugAndSubmit(string password)
         {
             Run($"wifi {PlugWifi}");
+            Run("tap add");
             StartSetup();
+            SubmitHomeNet(password);
+        }
+
+        private void SubmitHomeNet(string password)
+        {
             WaitFor("Select Network");
             Run("tap HomeNet");
             Run($"type Password {password}");

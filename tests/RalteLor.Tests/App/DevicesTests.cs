@@ -19,7 +19,7 @@ namespace RalteLor.Tests.App
             Assert.Contains("Label: Dehumidifier | Label: Modlet: Garage | Image: icon_alert_orange | Label: Modlet is offline | Switch: on (disabled)", screen);
             Assert.Contains("Label: Guest Room AC | Image: icon_alert_orange | Label: No modlet connected | Switch: off (disabled)", screen);
 
-            Change(s => Ann(s).FindModlet(501).Thermostat.Current = 80);
+            Change(s => s.FindAccount(Email).FindModlet(501).Thermostat.Current = 80);
             Run("refresh");
             WaitFor("Label: 80° | Label: Set to");
         }
@@ -40,7 +40,7 @@ namespace RalteLor.Tests.App
         public void J8_a_switch_the_server_refuses_shows_changes_not_saved()
         {
             LogInToHome();
-            Change(s => Ann(s).FindModlet(502).Online = false);
+            Change(s => s.FindAccount(Email).FindModlet(502).Online = false);
 
             Run("toggle Bedroom AC");
             WaitFor("Changes not saved!");
@@ -50,7 +50,7 @@ namespace RalteLor.Tests.App
         [Fact]
         public void J9_the_dial_sets_the_target_in_the_users_unit()
         {
-            Change(s => Ann(s).TemperatureUnit = "C");
+            Change(s => s.FindAccount(Email).TemperatureUnit = "C");
             LogInToHome();
             Assert.Contains("Label: 24° | Label: Set to | Label#SetTempLabel: 22°", Screen);
 
@@ -88,8 +88,7 @@ namespace RalteLor.Tests.App
             Run("tap CONTACT SUPPORT");
             WaitFor("== SupportPage");
 
-            Run("tap menu");
-            Run("tap Home");
+            OpenFromMenu("Home");
             WaitFor("Office Fan");
             Run("tap Office Fan");
             WaitFor("Label#HeaderText: Remote is Offline");
@@ -196,9 +195,7 @@ namespace RalteLor.Tests.App
             OpenSettings("Bedroom AC");
             Run("tap SCHEDULE: Weekday Cooling");
             Run("tap Remove schedule");
-            WaitFor("Saved!");
-            Run("answer OK");
-            WaitFor("== DevicesPage");
+            BackToList();
             Assert.False(Read(a => a.Schedules.Exists(x => x.Devices.Exists(d => d.Id == 13))));
         }
 
@@ -209,9 +206,7 @@ namespace RalteLor.Tests.App
             OpenSettings("Living Room TV");
             Run("tap DELETE DEVICE");
             Run("answer Confirm");
-            WaitFor("Saved!");
-            Run("answer OK");
-            WaitFor("== DevicesPage");
+            BackToList();
             Assert.DoesNotContain("Living Room TV", Screen);
             Assert.Null(Read(a => a.FindDevice(12)));
         }
@@ -223,7 +218,7 @@ namespace RalteLor.Tests.App
             Run("tap DRBannerLabel");
             WaitFor("Upcoming event");
             Run("answer Opt Out");
-            WaitFor("Image: icon_check_gray | Label: Dehumidifier");
+            Assert.Contains("Navigation: DevicesPage \"Devices\" > DROptOutPage", WaitFor("Image: icon_check_gray | Label: Dehumidifier"));
             Run("tap Bedroom AC");
             Run("tap Office Fan");
             Run("tap OPT OUT");
@@ -239,7 +234,7 @@ namespace RalteLor.Tests.App
             LogInToHome();
             Run("tap Usage");
             Run("tap icon_dr");
-            WaitFor("Event in progress!");
+            WaitFor("Alert: \"Event in progress!\"");
             Run("answer Opt Out");
             WaitFor("== DROptOutPage");
             Run("tap Bedroom AC");
@@ -248,16 +243,6 @@ namespace RalteLor.Tests.App
             WaitFor("1 device opted out.");
             Run("answer OK");
             WaitFor("Label: Bedroom AC | Label: Modlet: Bedroom | Image: icon_dr | Label: Device is Opted Out");
-        }
-
-        private static Account Ann(BackendState s) => s.FindAccount(Email);
-
-        private T Read<T>(Func<Account, T> read)
-        {
-            lock (Session.Backend.State.Sync)
-            {
-                return read(Ann(Session.Backend.State));
-            }
         }
 
         private void WaitForServer(Func<Account, bool> done)
@@ -282,6 +267,14 @@ namespace RalteLor.Tests.App
         private void Save()
         {
             Run("tap SAVE");
+            BackToList();
+        }
+
+        /// <summary>
+        /// Answers the "Saved!" alert and waits for the Devices tab, which reloads.
+        /// </summary>
+        private void BackToList()
+        {
             WaitFor("Saved!");
             Run("answer OK");
             WaitFor("== DevicesPage");

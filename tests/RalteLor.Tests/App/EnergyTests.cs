@@ -71,7 +71,8 @@ namespace RalteLor.Tests.App
             Run("tap Usage");
             WaitFor("All Devices");
             var page = (UsagePage)Phone.CurrentPage;
-            var data = Cached(page);
+            // The usage the tab loaded: the service keeps it, so the call is complete at once.
+            var data = page.AppService.EnergyUsageService.GetEnergyUsageSummary().Result;
             long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             var ac = data.EnergyUsage.Single(d => d.DeviceName == "Window AC").Plot.Where(r => r.EpochSecondsUTC >= now - 604800)
                 .ToDictionary(r => DateTimeOffset.FromUnixTimeSeconds(r.EpochSecondsUTC).DayOfWeek.ToString().Substring(0, 3).ToUpperInvariant(), r => r.Power);
@@ -99,11 +100,6 @@ namespace RalteLor.Tests.App
             Assert.Equal(new DateTime(2026, 12, 13), new DateTime(2026, 12, 19, 23, 59, 0).StartOfWeek(DayOfWeek.Sunday));
             Assert.Equal(new DateTime(2024, 12, 29), new DateTime(2025, 1, 1).StartOfWeek(DayOfWeek.Sunday));
         }
-
-        /// <summary>
-        /// The usage the tab loaded: the service keeps it, so the call is complete at once.
-        /// </summary>
-        private static EnergyUsageAndSummaryForMobile Cached(UsagePage page) => page.AppService.EnergyUsageService.GetEnergyUsageSummary().Result;
 
         private static Dictionary<string, double> Series(UsagePage page, string label) =>
             Touch.Walk(page).OfType<SfChart>().Single().Series.Single(s => s.Label == label).Points()

@@ -1,4 +1,3 @@
-using Backend;
 using Xunit;
 
 namespace RalteLor.Tests.App
@@ -74,7 +73,7 @@ namespace RalteLor.Tests.App
             Run($"type PasswordEntry {Password}");
             Run("tap Submit & Use Points");
             WaitFor("Alert: \"Error\" You do not have enough Cool Points for this reward: it needs 25,000 and you have 3,000.");
-            Change(s => Assert.Equal(3000, s.FindAccount(Email).Points));
+            Assert.Equal(3000, Read(a => a.Points));
         }
 
         [Fact]
@@ -90,21 +89,6 @@ namespace RalteLor.Tests.App
             Run("answer Opt Out");
             WaitFor("== DROptOutPage");
             Assert.Contains("Tabs: [Devices]", Screen);
-        }
-
-        [Fact]
-        public void The_banner_of_a_running_event_says_so_and_opens_the_opt_out_page_from_the_devices_tab()
-        {
-            Change(s =>
-            {
-                s.DemandResponse.StartUtc = DateTime.UtcNow.AddMinutes(-30);
-                s.DemandResponse.EndUtc = DateTime.UtcNow.AddMinutes(60);
-            });
-            LogInToHome();
-            Run("tap DRBannerLabel");
-            WaitFor("Alert: \"Event in progress!\"");
-            Run("answer Opt Out");
-            WaitFor("Navigation: DevicesPage \"Devices\" > DROptOutPage");
         }
 
         [Fact]

@@ -1,4 +1,3 @@
-using Backend;
 using RalteLor.API.Models.MyModlet.ViewModels;
 using Xunit;
 
@@ -9,15 +8,7 @@ namespace RalteLor.Tests.App
     /// </summary>
     public class SchedulesTests : AppTest
     {
-        private Account Account => Session.Backend.State.FindAccount(Email);
-
-        private ScheduleViewModel Stored(string name)
-        {
-            lock (Session.Backend.State.Sync)
-            {
-                return Account.Schedules.FirstOrDefault(s => s.Name == name);
-            }
-        }
+        private ScheduleViewModel Stored(string name) => Read(a => a.Schedules.FirstOrDefault(s => s.Name == name));
 
         private void OpenSchedules()
         {
@@ -132,7 +123,7 @@ namespace RalteLor.Tests.App
         [InlineData("C", "27", "22", "29", "21")]
         public void J26_pet_mode_temperatures_are_set_on_the_dial_in_the_preferred_unit_and_kept_in_F(string unit, string pet, string user, string newPet, string newUser)
         {
-            Change(s => Account.TemperatureUnit = unit);
+            Change(s => s.FindAccount(Email).TemperatureUnit = unit);
             OpenSchedules();
             Run("tap Weekday Cooling");
             Run("tap PET MODE SETTINGS");
@@ -172,7 +163,7 @@ namespace RalteLor.Tests.App
         public void Toggling_or_deleting_a_schedule_the_server_no_longer_has_shows_the_apps_alert()
         {
             OpenSchedules();
-            Change(s => Account.Schedules.RemoveAll(x => x.Name == "Weekday Cooling"));
+            Change(s => s.FindAccount(Email).Schedules.RemoveAll(x => x.Name == "Weekday Cooling"));
 
             Run("toggle Weekday Cooling");
             WaitFor("Alert: \"Error\" Changes not saved!");

@@ -62,11 +62,5 @@ namespace RalteLor.Tests.App
             Run("tap CONTACT SUPPORT");
             Assert.Contains("== SupportPage \"Support\" ==", Screen);
         }
-
-        private void OpenFromMenu(string item)
-        {
-            Run("tap menu");
-            Run($"tap {item}");
-        }
     }
 }
