@@ -62,8 +62,8 @@ namespace RalteLor.API.Models.AWS
     }
 
     /// <summary>
-    /// Returns 0 for the same group and device and 1 otherwise, so it only tests equality and gives
-    /// no ordering. Null arguments throw.
+    /// Returns 0 for the same group and device; otherwise orders by GroupName, then DeviceId,
+    /// ordinally. Null arguments throw.
     /// </summary>
     public class DalberaDRGroupDeviceInfoComparer : IComparer<DalberaDRGroupDeviceInfo>
     {
@@ -77,7 +77,8 @@ namespace RalteLor.API.Models.AWS
                 return 0;
             }
 
-            return 1;
+            int byGroup = string.CompareOrdinal(x.GroupName, y.GroupName);
+            return byGroup != 0 ? byGroup : string.CompareOrdinal(x.DeviceId, y.DeviceId);
         }
     }
 }
