@@ -28,7 +28,7 @@ namespace RalteLor.API.Models.AWS
         /// <summary>
         /// The last update date/time of the user's data.
         /// </summary>
-        public static string LastUpdatedAt { get { return "LastUpdatedsAt"; } }
+        public static string LastUpdatedAt { get { return "LastUpdatedAt"; } }
 
         /// <summary>
         /// MyModlet database connection string.
