@@ -24,8 +24,8 @@ namespace RalteLor.API.Models.Common.Errors
 
         public APIError(Definitions.ErrorType type)
         {
-            // Any type other than None counts as an error, so IsError and Type stay consistent.
-            IsError = (type == Definitions.ErrorType.None) ? false : true;
+            // Any type other than NoError counts as an error, so IsError and Type stay consistent.
+            IsError = (type == Definitions.ErrorType.NoError) ? false : true;
             Type = type;
             // The indexer throws KeyNotFoundException if MessageText has no entry for the given
             // type.
@@ -34,7 +34,7 @@ namespace RalteLor.API.Models.Common.Errors
 
         public APIError(Definitions.ErrorType type, string exceptionMessage)
         {
-            IsError = (type == Definitions.ErrorType.None) ? false : true;
+            IsError = (type == Definitions.ErrorType.NoError) ? false : true;
             Type = type;
             // Appends the exception text after a colon, e.g. a base message M with "timeout"
             // becomes "M: timeout".
