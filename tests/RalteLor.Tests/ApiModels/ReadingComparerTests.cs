@@ -109,12 +109,12 @@ namespace RalteLor.Tests.ApiModels
         }
 
         [Fact]
-        public void CustomEqualityComparer_hashes_with_its_delegate_or_else_the_object_itself()
+        public void CustomEqualityComparer_hashes_with_its_delegate_or_else_alike_so_equal_items_meet()
         {
             var same = new CustomEqualityComparer<string>((x, y) => x.Length == y.Length);
 
             Assert.True(same.Equals("ab", "cd"));
-            Assert.Equal("ab".GetHashCode(), same.GetHashCode("ab"));
+            Assert.Single(new[] { "ab", "cd" }.Distinct(same));
             Assert.Equal(7, new CustomEqualityComparer<string>((x, y) => true, x => 7).GetHashCode("ab"));
         }
 

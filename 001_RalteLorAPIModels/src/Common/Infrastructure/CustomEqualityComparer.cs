@@ -20,7 +20,7 @@ namespace RalteLor.API.Models.Common.Infrastructure
             Func<T, T, bool> equalsFn)
         {
             _equalsFn = equalsFn;
-            _getHashCodeFn = (t) => t.GetHashCode();
+            _getHashCodeFn = (t) => 0;
         }
 
         public CustomEqualityComparer(
