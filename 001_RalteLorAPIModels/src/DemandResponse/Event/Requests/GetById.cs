@@ -96,9 +96,6 @@ namespace RalteLor.API.Models.DemandResponse.Event.Requests
         [JsonProperty(PropertyName = "geDREvent")]
         public SWGDR.DREvent GEDREvent { get; set; }
 
-        /// <summary>
-        /// Dalbera has an event slot here, while the GetById reply has no Dalbera slot.
-        /// </summary>
         [JsonProperty(PropertyName = "dalberaDREvent")]
         public SMIDR.DREvent DalberaDREvent { get; set; }
 

@@ -16,7 +16,7 @@ namespace RalteLor.API.Models.DemandResponse.Event.Responses
 {
     #region GetById
     /// <summary>
-    /// Reply for one event lookup; the four vendor-specific event slots start null, and only the
+    /// Reply for one event lookup; the five vendor-specific event slots start null, and only the
     /// one for the loaded event type is filled.
     /// </summary>
     public class GetById : APIResponse
@@ -36,6 +36,9 @@ namespace RalteLor.API.Models.DemandResponse.Event.Responses
 
         [JsonProperty(PropertyName = "geDREvent")]
         public SWGDR.DREvent GEDREvent { get; set; } = null;
+
+        [JsonProperty(PropertyName = "dalberaDREvent")]
+        public ObjectModels.Dalbera.DREvent DalberaDREvent { get; set; } = null;
 
         /// <summary>
         /// Tells which of the vendor event slots above carries the event.
