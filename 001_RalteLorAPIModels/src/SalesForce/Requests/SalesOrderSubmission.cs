@@ -5,16 +5,16 @@ namespace RalteLor.API.Models.SalesForce.Requests
 	public class SalesOrderSubmission
 	{
 		/// <summary>
-		/// Get-only properties without setters, so values must come through construction, not
-		/// settable properties.
+		/// Properties with private setters, so values are populated through deserialization, not
+		/// publicly settable properties.
 		/// </summary>
 		[Newtonsoft.Json.JsonProperty("header")]
-		public string Header { get; }
+		public string Header { get; private set; }
 		
 		[Newtonsoft.Json.JsonProperty("orderNumbers")]
-		public List<string> OrderNumbers { get; }
+		public List<string> OrderNumbers { get; private set; }
 
 		[Newtonsoft.Json.JsonProperty("payload")]
-		public string Payload { get; }
+		public string Payload { get; private set; }
 	}
 }
