@@ -75,7 +75,7 @@ namespace RalteLor.Mobile.Common
 
 			if (minute < 10)
 			{
-				return "00";
+				return "0" + minute.ToString();
 			}
 
 			return minute.ToString();
