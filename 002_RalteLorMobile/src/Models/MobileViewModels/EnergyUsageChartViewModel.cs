@@ -55,12 +55,12 @@ namespace RalteLor.Mobile.Models.MobileViewModels
             }
 
             // unix epoch 00:00:00 January 1 1970 Coordinated Universal Time (UTC)
-            DateTime origin = new DateTime(1970, 1, 1);
+            DateTime origin = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
             // Add delta
-            this.Date = origin.AddSeconds(baseModel.EpochSecondsUTC);
+            this.Date = origin.AddSeconds(baseModel.EpochSecondsUTC).ToLocalTime();
 
-            // Labels the UTC day, so a late-evening local reading can fall on the next weekday.
+            // Labels the local day of the reading.
             this.DayOfWeek = DaysOfWeek[(int)this.Date.DayOfWeek];
 
             this.Power = baseModel.Power;
