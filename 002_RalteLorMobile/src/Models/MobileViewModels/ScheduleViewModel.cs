@@ -53,8 +53,8 @@ namespace RalteLor.Mobile.Models.MobileViewModels
                     PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("IsActivated"));
 
                     // The pet mode switch is shown only for a schedule that is both unexpired and
-                    // activated.
-                    ShowPetModeSwitch = (!_isExpired && _isActivated);
+                    // activated, and that has pet mode settings.
+                    ShowPetModeSwitch = (!_isExpired && _isActivated && PetMode != null);
 
                     // Saves only on a user change after the initial load, and only when a page was
                     // supplied; the parameterless constructor never sets the page.
@@ -254,7 +254,7 @@ namespace RalteLor.Mobile.Models.MobileViewModels
             // A null PetMode counts as off; saves are still suppressed here because the initial
             // load flag is set.
             PetModeIsOn = (PetMode?.IsOn == true);
-            ShowPetModeSwitch = (EnableActivatedSwitch && IsActivated);
+            ShowPetModeSwitch = (EnableActivatedSwitch && IsActivated && PetMode != null);
             PetModeIconSize = _showPetModeSwitch ? 24 : 0;
 
             // Only after this point do IsActivated and PetModeIsOn changes save through the page.
