@@ -116,10 +116,10 @@ namespace RalteLor.Mobile.Services
                     // Escape turns & < > " ' into entities, e.g. "Tom&Jerry" becomes
                     // "Tom&amp;Jerry".
                     string newString = SecurityElement.Escape(subString);
-                    xmlString = xmlString.Replace(subString, newString);
+                    xmlString = xmlString.Substring(0, tokenIndex + xmlOpenTokenCount) + newString + xmlString.Substring(closeTokenIndex);
                     // The offset moves past the escaped text, so an already-escaped name is not
                     // escaped a second time on the next pass.
-                    offset = closeTokenIndex + newString.Count();
+                    offset = tokenIndex + xmlOpenTokenCount + newString.Count() + xmlCloseTokenCount;
                 }
 
             } while (closeTokenIndex != -1);
@@ -199,6 +199,7 @@ namespace RalteLor.Mobile.Services
             // The password is escaped so that a password such as "a<b" becomes "a&lt;b" and cannot
             // break the XML.
             password = SecurityElement.Escape(password);
+            ssid = SecurityElement.Escape(ssid);
             // The device is always asked to take its IP address by DHCP, and wepauth is always
             // sent empty.
             string XmlPayload = "<network>" +
