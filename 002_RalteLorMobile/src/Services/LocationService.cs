@@ -48,6 +48,7 @@ namespace RalteLor.Mobile.Services
             if (_locations == null || LocationsNeedUpdating)
             {
                 _locations = new List<LocationViewModel>();
+                LocationsNeedUpdating = true;
 
                 var _apiResponse = await GetLocations();
 
@@ -56,8 +57,7 @@ namespace RalteLor.Mobile.Services
                 {
                     // Successfull get, clear the 'need to update' flag
                     _locations.AddRange(_apiResponse.Locations);
-                    // On failure the flag is left as it was, so an empty list stays cached unless
-                    // the flag is already set.
+                    // On failure the flag stays set, so the list is fetched again on the next call.
                     LocationsNeedUpdating = false;
                 }
             }
