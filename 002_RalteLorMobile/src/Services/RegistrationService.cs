@@ -243,7 +243,7 @@ namespace RalteLor.Mobile.Services
                     var response = await CreateUser(RegistrationUserInfo);
                     if ((response == null) || (response.UserId == 0))
                     {
-                        if (response?.status != null) return response.status;
+                        if (response?.status != null && response.status.IsError) return response.status;
                         return new APIError(ErrorType.DefaultFailure);
                     } 
                     return response.status;
