@@ -82,6 +82,7 @@ namespace RalteLor.Mobile.Services
             if (_userActivities == null || ActivitiesNeedUpdating == true)
             {
                 _userActivities = new List<Activity>();
+                ActivitiesNeedUpdating = true;
                 List<Activity> apiActivties = await GetActivities();
                 if (apiActivties != null)
                 {
