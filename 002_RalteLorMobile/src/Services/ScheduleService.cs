@@ -178,7 +178,7 @@ namespace RalteLor.Mobile.Services
             // The lookup goes through the cache, and the server is asked directly only when the id
             // is not found there. A schedule fetched that way is not converted to Celsius and is
             // not cached.
-            ScheduleViewModel s = (await UserSchedules()).Find(x => x.ScheduleId == scheduleId);
+            ScheduleViewModel s = (await UserSchedules())?.Find(x => x.ScheduleId == scheduleId);
             if(s == null)
             {
                 RalteLor.API.Models.MyModlet.Schedule.Requests.Get request = new RalteLor.API.Models.MyModlet.Schedule.Requests.Get();
