@@ -169,9 +169,8 @@ namespace RalteLor.Mobile.Services
             if ( _mobilePreferences == null || MobilePreferencesNeedUpdating )
             {
                 GetMobilePreferences response = await GetMobilePreferences();
-                // Unlike User(), a null response or null status here throws instead of keeping the
-                // cache.
-                if ( !response.status.IsError )
+                // Unlike User(), a null status here keeps the cache rather than counting as success.
+                if ( response?.status != null && !response.status.IsError )
                 {
                     _mobilePreferences = response;
                     MobilePreferencesNeedUpdating = false;
