@@ -132,7 +132,7 @@ namespace RalteLor.Mobile.ViewHelpers
             }
 
             //Event Date
-            message += drEvent.EventStartDate.ToString("dddd") + " from " + ScheduleFormatConverters.GetDRTimeRange(drEvent.EventStartDate.ToLocalTime(), drEvent.EventEndDate.ToLocalTime());
+            message += drEvent.EventStartDate.ToLocalTime().ToString("dddd") + " from " + ScheduleFormatConverters.GetDRTimeRange(drEvent.EventStartDate.ToLocalTime(), drEvent.EventEndDate.ToLocalTime());
 
             // "Earn" relies on the date part ending without a full stop.
             message += ". Earn";
