@@ -19,7 +19,7 @@ namespace RalteLor.Mobile.ViewHelpers.Schedules
         {
             Day = dayOfWeek;
 
-            Orientation = StackOrientation.Horizontal;
+            Orientation = StackOrientation.Vertical;
 
             Spacing = 0;
 
