@@ -48,18 +48,21 @@ namespace RalteLor.Mobile.Views.Commissioning
             // picker modal closes.
             _buttonActive = false;
 
-            // On return from the picker, userDevices is the list it was given; First throws if no
-            // entry has IsChecked set.
+            // On return from the picker, userDevices is the list it was given; with no entry
+            // checked, the labels are left as they are.
             if (userDevices != null && userDevices.Any())
             {
-                var device = userDevices.First(x => x.IsChecked);
+                var device = userDevices.FirstOrDefault(x => x.IsChecked);
 
-                deviceName.Text = device.DeviceName;
-                deviceTypeEntry.Placeholder = device.DeviceType;
-                // An empty brand or model falls back to the field label as placeholder; a null
-                // value is shown as no placeholder.
-                brandEntry.Placeholder = (device.Brand == "") ? "Brand" : device.Brand;
-                modelEntry.Placeholder = (device.Model == "") ? "Model" : device.Model;
+                if (device != null)
+                {
+                    deviceName.Text = device.DeviceName;
+                    deviceTypeEntry.Placeholder = device.DeviceType;
+                    // An empty brand or model falls back to the field label as placeholder; a null
+                    // value is shown as no placeholder.
+                    brandEntry.Placeholder = (device.Brand == "") ? "Brand" : device.Brand;
+                    modelEntry.Placeholder = (device.Model == "") ? "Model" : device.Model;
+                }
 
             }
             else
