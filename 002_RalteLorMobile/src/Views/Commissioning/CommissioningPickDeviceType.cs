@@ -147,6 +147,8 @@ namespace RalteLor.Mobile.Views.Commissioning
                     _selectedIndex = e.ItemIndex;
 
                     _pickedDeviceType = _deviceTypes[e.ItemIndex].Name;
+                    // The device's type follows the pick, so the rebuild in OnAppearing keeps it.
+                    _device.deviceVM.Type = _pickedDeviceType;
                 }
                 _itemTappedActive = false;
             }
