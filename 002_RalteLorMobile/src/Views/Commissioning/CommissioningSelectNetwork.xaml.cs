@@ -65,12 +65,16 @@ namespace RalteLor.Mobile.Views.Commissioning
                 LoadingSpinner.IsVisible = true;
             }
 
-            // Retries until the service returns a non-null AccessPoints list. There is no delay or
-            // retry limit, so this loops for as long as the service keeps returning null.
-            do
+            // Requests the list once. If the service returns no AccessPoints list, the spinner is
+            // cleared and a pull refresh can request it again.
+            _apList = await _appService.CommissioningService.GetAPList();
+            if (_apList?.AccessPoints == null)
             {
-                _apList = await _appService.CommissioningService.GetAPList();
-            } while (_apList.AccessPoints == null);
+                LoadingSpinner.IsVisible = false;
+                MyListView.IsRefreshing = false;
+                _isDragDownRefresh = false;
+                return;
+            }
 
             //fill list
             Items = new ObservableCollection<AccessPoint>();
