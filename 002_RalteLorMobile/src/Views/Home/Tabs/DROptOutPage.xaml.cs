@@ -39,8 +39,17 @@ namespace RalteLor.Mobile.Views.Home.Tabs
         private async void LoadDevicesList()
         {
             LoadingSpinner.IsVisible = true;
-            _drEvent = await _appService.GetDemandResponseEvent();
-            _devices = await _appService.GetDeviceViewModels(null);
+            try
+            {
+                _drEvent = await _appService.GetDemandResponseEvent();
+                _devices = await _appService.GetDeviceViewModels(null);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine($"Error -- DROptOut -- {ex.Message}");
+                LoadingSpinner.IsVisible = false;
+                return;
+            }
 
             // Indexes refer to positions in _devices and Items, which line up only because each
             // device adds exactly one row, in order.
