@@ -60,7 +60,7 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Devices
                 {
                     var vm = new SettingsListViewModel
                     {
-                        Title = _smartACs[i].Modlet.ModletName,
+                        Title = _smartACs[i].Modlet?.ModletName,
                         IconSrc = "icon_check"
                     };
 
