@@ -137,12 +137,15 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Devices
                         int deviceIndex = _device.scheduleVM.Devices.FindIndex(x => x.Id == _device.deviceVM.DeviceId);
                         if (deviceIndex >= 0)
                         {
+                            SimpleDevice removedDevice = _device.scheduleVM.Devices[deviceIndex];
                             _device.scheduleVM.Devices.RemoveAt(deviceIndex);
                             // Removal is saved before the new assignment; if this save fails, the
-                            // device stays removed from the old schedule's list in memory and the
+                            // device is put back in the old schedule's list in memory and the
                             // save below still runs. The success alert needs both saves to
                             // succeed.
                             removeScheduleSaved = await UpdateSchedule(_device.scheduleVM);
+                            if (!removeScheduleSaved)
+                                _device.scheduleVM.Devices.Insert(deviceIndex, removedDevice);
                         }
                         
                     }
@@ -154,8 +157,11 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Devices
                     }
                     // No check for a duplicate entry, so choosing the schedule the device is
                     // already on removes it above and then adds it back here.
+                    int addedIndex = _schedules[_selectedIndex].Devices.Count;
                     _schedules[_selectedIndex].Devices.Add(new SimpleDevice() { Id = _device.deviceVM.DeviceId, Name = _device.deviceVM.DeviceName });
                     scheduleSaved = await UpdateSchedule(_schedules[_selectedIndex]);
+                    if (!scheduleSaved)
+                        _schedules[_selectedIndex].Devices.RemoveAt(addedIndex);
 
                     LoadingSpinner.IsVisible = false;
 
