@@ -45,7 +45,7 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Devices
             if (!_buttonActive)
             {
                 _buttonActive = true;
-                var newTypeName = Name.Text;
+                var newTypeName = Name.Text?.Trim();
                 if (newTypeName != null && newTypeName.Trim().Length > 0)
                 {
                     var success = await Create(newTypeName.Trim());
