@@ -313,6 +313,7 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Devices
                                 var idx = _device.scheduleVM.Devices.FindIndex(x => x.Id == _device.deviceVM.DeviceId);
                                 if (idx >= 0)
                                 {
+                                    var removedDevice = _device.scheduleVM.Devices[idx];
                                     _device.scheduleVM.Devices.RemoveAt(idx);
                                     var success = await UpdateSchedule();
                                     if (success)
@@ -322,7 +323,10 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Devices
                                         await Navigation.PopToRootAsync();
                                     }
                                     else
+                                    {
+                                        _device.scheduleVM.Devices.Insert(idx, removedDevice);
                                         await this.DisplayAlert("Error", "Changes not saved!", "OK");
+                                    }
                                 }
                             }
                         }
