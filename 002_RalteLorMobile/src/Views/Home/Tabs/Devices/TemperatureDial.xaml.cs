@@ -120,6 +120,9 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Devices
 
 		public async void Handle_ButtonTapped (object sender, EventArgs e)
 		{
+			// Ignores taps until LoadPage has filled in the item being edited.
+			if (_device == null && _schedule == null)
+				return;
 			// Guards against a double tap starting a second save while the first is still awaited.
 			if (!_submitButtonActive) {
 				_submitButtonActive = true;
