@@ -133,9 +133,10 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Rewards
                 _pickerValues.Sort();
                 picker.ItemsSource = _pickerValues.Select(x => x.ToString()).ToList();
                 picker.SelectedIndex = 0;
-                // The first catalog entry is used until a choice is made. SetPickerText then
-                // matches the chosen amount to a reward.
-                _selectedReward = _cardInfos.Rewards[0];
+                // The reward matching the default amount is used until a choice is made.
+                // SetPickerText then matches the chosen amount to a reward.
+                _selectedReward = _cardInfos.Rewards.FirstOrDefault(r => Convert.ToInt32(Math.Round(r.UnitPrice / _centsToDollar)) == _pickerValues[0])
+                    ?? _cardInfos.Rewards.FirstOrDefault(r => r.UnitPrice.Equals(-1)) ?? _cardInfos.Rewards[0];
                 _pickerTextValue = _pickerValues.First().ToString();
                 pickerTextValue.Text = _pickerTextValue;
                 UpdateTextValues();
@@ -197,11 +198,11 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Rewards
             _pickerTextValue = picker.SelectedItem.ToString();
 
             _selectedReward = null;
-            // Takes the first reward whose dollar price equals the picked amount. Variable cards
-            // have UnitPrice -1 and never match, so they fall through to the first reward.
+            // Takes the first reward whose rounded dollar price equals the picked amount. Variable
+            // cards have UnitPrice -1 and never match, so they are taken as the fallback.
             for (int i = 0; _selectedReward == null && i < _cardInfos.Rewards.Count; i++)
             {
-                if ((_cardInfos.Rewards[i].UnitPrice / _centsToDollar).Equals(_pickerValues[picker.SelectedIndex]))
+                if (Convert.ToInt32(Math.Round(_cardInfos.Rewards[i].UnitPrice / _centsToDollar)) == _pickerValues[picker.SelectedIndex])
                 {
                     _selectedReward = _cardInfos.Rewards[i];
                 }
@@ -209,7 +210,7 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Rewards
 
             if (_selectedReward == null)
             {
-                _selectedReward = _cardInfos.Rewards[0];
+                _selectedReward = _cardInfos.Rewards.FirstOrDefault(r => r.UnitPrice.Equals(-1)) ?? _cardInfos.Rewards[0];
             }
 
             UpdateTextValues();
