@@ -71,10 +71,9 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Rewards
             {
                 drHeader = drEvent.IsCurrentEvent ? "Current Event" : drEvent.IsUpcomingEvent ? "Upcoming Event" : drHeader;
                 this.DRDate.IsVisible = true;
-                // The day is formatted from EventStartDate as received, while the time range uses
-                // local times, so near midnight the shown date can differ from the local day of
-                // the range.
-                this.DRDate.Text = drEvent.EventStartDate.ToString("MM/dd/yy") + " (" + ScheduleFormatConverters.GetDRTimeRange(drEvent.EventStartDate.ToLocalTime(), drEvent.EventEndDate.ToLocalTime()) + ")";
+                // The day and the time range are both formatted from local times, so the shown
+                // date matches the local day of the range.
+                this.DRDate.Text = drEvent.EventStartDate.ToLocalTime().ToString("MM/dd/yy") + " (" + ScheduleFormatConverters.GetDRTimeRange(drEvent.EventStartDate.ToLocalTime(), drEvent.EventEndDate.ToLocalTime()) + ")";
                 drSummary = "Potential earnings for participation!";
             }
             else
