@@ -169,8 +169,8 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Schedules
             if (this._templateActive == false)
             {
                 // Stays true after a template is chosen, blocking further taps until OnAppearing
-                // resets it when the page shows again. A failed load or a missing template also
-                // leaves it set, so the other templates stay blocked until then.
+                // resets it when the page shows again. A failed load or a missing template clears
+                // it, so the user can tap again.
                 this._templateActive = true;
                 this.LoadingSpinner.IsVisible = true;
 
@@ -185,9 +185,12 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Schedules
                     {
                         var viewModel = new RalteLor.Mobile.Models.MobileViewModels.ScheduleViewModel(model, null);
                         MoveToNextStep(viewModel);
+                        this.LoadingSpinner.IsVisible = false;
+                        return;
                     }
                 }
 
+                this._templateActive = false;
                 this.LoadingSpinner.IsVisible = false;
             }
         }
