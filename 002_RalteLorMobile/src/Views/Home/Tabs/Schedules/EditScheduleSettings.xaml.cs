@@ -57,8 +57,8 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Schedules
             ScheduleName.Text = s.Name;
             // Minimum dates are set before the dates themselves, so the stored values are not
             // clamped against the picker's default minimum.
-            StartDate.Date = s.StartDateUTC;
-            EndDate.Date = s.EndDateUTC;
+            StartDate.Date = s.StartDateUTC.ToLocalTime();
+            EndDate.Date = s.EndDateUTC.ToLocalTime();
         }
 
         protected override void OnAppearing()
