@@ -57,9 +57,9 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Summary
                 foreach (var usage in usages)
                 {
                     // Each device's figure for the named period is added into one household total.
-                    thisWeek += usage.Usage?.Where(x => x.PeriodName == "CurrentWeek").First()?.KWhUsed ?? 0;
-                    lastWeek += usage.Usage?.Where(x => x.PeriodName == "PreviousWeek").First()?.KWhUsed ?? 0;
-                    lastWeekPartial += usage.Usage?.Where(x => x.PeriodName == "PreviousWeekPartial").First()?.KWhUsed ?? 0;
+                    thisWeek += usage.Usage?.Where(x => x.PeriodName == "CurrentWeek").FirstOrDefault()?.KWhUsed ?? 0;
+                    lastWeek += usage.Usage?.Where(x => x.PeriodName == "PreviousWeek").FirstOrDefault()?.KWhUsed ?? 0;
+                    lastWeekPartial += usage.Usage?.Where(x => x.PeriodName == "PreviousWeekPartial").FirstOrDefault()?.KWhUsed ?? 0;
                     // The hog label is written only when a device id matches. Otherwise it keeps
                     // its earlier text, and the default id of 0 matches only a device whose id is
                     // 0.
@@ -157,9 +157,9 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Summary
             {
                 foreach (var usage in usages)
                 {
-                    thisMonth += usage.Usage.Where(x => x.PeriodName == "CurrentMonth").First().KWhUsed;
-                    lastMonthUsage += usage.Usage.Where(x => x.PeriodName == "PreviousMonth").First().KWhUsed;
-                    lastMonthPartial += usage.Usage.Where(x => x.PeriodName == "PreviousMonthPartial").First().KWhUsed;
+                    thisMonth += usage.Usage?.Where(x => x.PeriodName == "CurrentMonth").FirstOrDefault()?.KWhUsed ?? 0;
+                    lastMonthUsage += usage.Usage?.Where(x => x.PeriodName == "PreviousMonth").FirstOrDefault()?.KWhUsed ?? 0;
+                    lastMonthPartial += usage.Usage?.Where(x => x.PeriodName == "PreviousMonthPartial").FirstOrDefault()?.KWhUsed ?? 0;
                     if (usage.DeviceId == hogOfTheMonthId)
                     {
                         hogOfTheMonth.Text = usage.DeviceName;
