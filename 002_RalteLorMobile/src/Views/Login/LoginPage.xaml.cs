@@ -81,40 +81,49 @@ namespace RalteLor.Mobile.Views.Login
                 if (username != null && password != null && username.Trim().Length > 0 && password.Trim().Length > 0)
                 {
                     LoadingSpinner.IsVisible = true;
-                    var resp = await _appService.Login(username, password);
-
-                    if (resp != null && !resp.IsError)
+                    try
                     {
-                        var user = await _appService.UserService.MobilePreferences();
+                        var resp = await _appService.Login(username, password);
 
-                        if (user != null && user.ShouldShowSmsPopup)
+                        if (resp != null && !resp.IsError)
                         {
-                            LoadingSpinner.IsVisible = false;
-                            bool result = await DisplayAlert("Get text notifications!", "We would like to be able to send you text message notifications about upcoming Cool Points Hours, as well as delivery notifications or set up reminders for any future smartAC kits you order. We won't send you text messages for any other purpose or share your phone number with a third party.", "Continue", "Close");
+                            var user = await _appService.UserService.MobilePreferences();
 
-                            if (result)
+                            if (user != null && user.ShouldShowSmsPopup)
                             {
-                                await Navigation.PushAsync(new SMSConsentForm(_appService));
+                                LoadingSpinner.IsVisible = false;
+                                bool result = await DisplayAlert("Get text notifications!", "We would like to be able to send you text message notifications about upcoming Cool Points Hours, as well as delivery notifications or set up reminders for any future smartAC kits you order. We won't send you text messages for any other purpose or share your phone number with a third party.", "Continue", "Close");
+
+                                if (result)
+                                {
+                                    await Navigation.PushAsync(new SMSConsentForm(_appService));
+                                }
+                                else
+                                {
+                                    LoadingSpinner.IsVisible = true;
+
+                                    // Replacing MainPage drops this page and its navigation stack, so
+                                    // the guard is never reset and the spinner stays up until the home
+                                    // layout shows.
+                                    Application.Current.MainPage = new HomeLayout(_appService, null);
+                                }
                             }
                             else
                             {
-                                LoadingSpinner.IsVisible = true;
-
-                                // Replacing MainPage drops this page and its navigation stack, so
-                                // the guard is never reset and the spinner stays up until the home
-                                // layout shows.
                                 Application.Current.MainPage = new HomeLayout(_appService, null);
-                            }
-                        }
-                        else
+                            }                    
+                        } else
                         {
-                            Application.Current.MainPage = new HomeLayout(_appService, null);
-                        }                    
-                    } else
+                            LoadingSpinner.IsVisible = false;
+                            // A null response is treated as a failure and shows an empty message.
+                            await DisplayAlert("Error", resp?.Message ?? "", "OK");
+                            _buttonActive = false;
+                        }
+                    }
+                    catch (Exception)
                     {
                         LoadingSpinner.IsVisible = false;
-                        // A null response is treated as a failure and shows an empty message.
-                        await DisplayAlert("Error", resp?.Message ?? "", "OK");
+                        await DisplayAlert("Error", "Unable to sign in. Please try again.", "OK");
                         _buttonActive = false;
                     }
                 }
