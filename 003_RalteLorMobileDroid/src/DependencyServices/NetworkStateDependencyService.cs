@@ -14,7 +14,7 @@ namespace RalteLor.Mobile.Droid.DependencyServices
             int networkId = wifiManager.ConnectionInfo.NetworkId;
             // Matches the active connection's id against the saved networks. Returns an empty
             // string when none match, such as when Wi-Fi is not connected.
-            foreach(WifiConfiguration conf in wifiManager.ConfiguredNetworks)
+            foreach(WifiConfiguration conf in wifiManager.ConfiguredNetworks ?? new System.Collections.Generic.List<WifiConfiguration>())
             {
                 if(conf.NetworkId == networkId)
                 {
