@@ -189,6 +189,7 @@ namespace RalteLor.Mobile.Services
                 // The cache is replaced before the call, so a failed fetch leaves callers with an
                 // empty list rather than the previous data.
                 _deviceTypes = new List<DeviceTypeViewModel>();
+                DeviceTypesNeedUpdating = true;
                 
                 DeviceResponses.DeviceTypeGetAll _deviceTypeResponse = await GetDeviceTypes();
 

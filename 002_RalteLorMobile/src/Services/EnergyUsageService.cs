@@ -48,10 +48,11 @@ namespace RalteLor.Mobile.Services
         public async Task<EnergyUsageAndSummaryForMobile> GetEnergyUsageSummary()
         {
             // The cache is reset before the call, so a null response leaves an empty summary with
-            // the flag unchanged.
+            // the flag set, and the next call fetches again.
             if(_energyUsageSummary == null || EnergyUsageNeedsUpdating)
             {
                 _energyUsageSummary = new EnergyUsageAndSummaryForMobile();
+                EnergyUsageNeedsUpdating = true;
 
                 // Request for today's usage
                 var _request = new EnergyTrackingAndSavingsSummary
