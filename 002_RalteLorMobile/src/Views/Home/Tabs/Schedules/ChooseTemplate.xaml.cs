@@ -212,9 +212,12 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Schedules
                     {
                         var viewModel = new RalteLor.Mobile.Models.MobileViewModels.ScheduleViewModel(model, null);
                         MoveToNextStep(viewModel);
+                        this.LoadingSpinner.IsVisible = false;
+                        return;
                     }
                 }
 
+                this._templateActive = false;
                 this.LoadingSpinner.IsVisible = false;
             }
         }
@@ -234,9 +237,12 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Schedules
                     {
                         var viewModel = new RalteLor.Mobile.Models.MobileViewModels.ScheduleViewModel(model, null);
                         MoveToNextStep(viewModel);
+                        this.LoadingSpinner.IsVisible = false;
+                        return;
                     }
                 }
 
+                this._templateActive = false;
                 this.LoadingSpinner.IsVisible = false;
             }
         }
