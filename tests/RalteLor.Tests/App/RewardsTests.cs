@@ -66,6 +66,25 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
+        public void J29_a_card_listing_its_larger_amount_first_redeems_the_smallest_amount_it_shows_first()
+        {
+            Change(s => s.Catalog.GiftCards.Find(b => b.Name == "Home Depot").Rewards.Reverse());
+            LogInToHome();
+            Run("tap Rewards");
+            Run("tap REDEEM");
+            Run("tap Home Depot");
+            WaitFor("The Home Depot");
+            Run("tap REDEEM");
+            WaitFor("Label#RedeemDescription: Use 10,000 out of 25,500 Cool Points.");
+            Run("tap NEXT");
+            Run($"type PasswordEntry {Password}");
+            Run("tap Submit & Use Points");
+            WaitFor("You've redeemed a reward!");
+
+            Assert.Equal(15500, Read(a => a.Points));
+        }
+
+        [Fact]
         public void J29_points_spent_elsewhere_since_the_balance_was_shown_get_the_apps_alert()
         {
             ChooseAmazonCard("25");
