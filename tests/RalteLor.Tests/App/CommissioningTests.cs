@@ -46,6 +46,31 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
+        public void J17_a_type_tapped_before_the_new_type_page_is_opened_and_left_stays_picked()
+        {
+            LogInToHome();
+            JoinPlugAndSubmit("sunflower42");
+            WaitFor("Configure Your Modlet");
+            Run("type modletNameEntry Porch");
+            Run("tap SAVE MY MODLET");
+
+            Run("tap Guest Room AC");
+            Run("tap ADD NEW DEVICE");
+            Run("type deviceNameEntry Patio Fan");
+            Run("tap Air Conditioner");
+            Run("tap Fan");
+            Run("tap ADD NEW DEVICE TYPE");
+            Run("tap icon_arrow_left_full.png");
+            Run("tap SUBMIT");
+            Run("tap SUBMIT");
+            Run("tap SUBMIT");
+            Run("tap SAVE MY DEVICE");
+            WaitFor("Have your thermostat remote in hand");
+
+            Assert.Contains(Read(a => a.Devices.ToList()), d => d.Name == "Patio Fan" && d.Type == "Fan");
+        }
+
+        [Fact]
         public void J17_J19_a_known_modlet_rejoins_and_pairs_the_remote_near_it()
         {
             Change(s =>
