@@ -121,7 +121,7 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Devices
                         Items[_selectedIndex] = new SettingsListViewModel
                         {
                             RowType = SettingsListViewModel.TemplateType.RowCell,
-                            Title = _smartACs[_selectedIndex].Modlet.ModletName,
+                            Title = _smartACs[_selectedIndex].Modlet?.ModletName,
                             IconSrc = "icon_check"
                         };
                     }
@@ -130,7 +130,7 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Devices
                     Items[e.ItemIndex] = new SettingsListViewModel
                     {
                         RowType = SettingsListViewModel.TemplateType.ImageCell,
-                        Title = _smartACs[e.ItemIndex].Modlet.ModletName,
+                        Title = _smartACs[e.ItemIndex].Modlet?.ModletName,
                         IconSrc = "icon_check"
                     };
 
