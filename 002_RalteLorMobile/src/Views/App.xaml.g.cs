@@ -9,7 +9,7 @@ namespace RalteLor.Mobile.Views
 	
 	public partial class App : global::Xamarin.Forms.Application
 	{
-        private partial class n
+        private partial class DoubleTextCellTemplate
         {
             internal object LoadDataTemplate()
             {
@@ -94,7 +94,7 @@ namespace RalteLor.Mobile.Views
             }
         }
 
-        private class o
+        private class DoubleRowTextWithColorCellTemplate
         {
             internal object[] parentValues;
 
@@ -217,7 +217,7 @@ namespace RalteLor.Mobile.Views
             }
         }
 
-        private class p
+        private class RowCellTemplate
         {
             internal object[] parentValues;
 

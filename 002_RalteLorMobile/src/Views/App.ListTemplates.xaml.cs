@@ -26,18 +26,18 @@ namespace RalteLor.Mobile.Views
             Resources["ImageCell"] = imageCell;
             Resources["DataTemplateSelector"] = new SettingsListDataTemplate
             {
-                HeaderCell = new DataTemplate(new k().LoadDataTemplate),
+                HeaderCell = new DataTemplate(new HeaderCellTemplate().LoadDataTemplate),
                 ImageCell = imageCell,
                 SectionCell = new DataTemplate(new MenuItemTemplate { parentValues = parents, root = this }.LoadDataTemplate),
-                RowCell = new DataTemplate(new p { parentValues = parents, root = this }.LoadDataTemplate),
-                DoubleTextCell = new DataTemplate(new n { parentValues = parents, root = this }.LoadDataTemplate),
-                DisabledImageCell = _loadDataTemplate,
-                DoubleRowTextWithColorCell = new DataTemplate(new o { parentValues = parents, root = this }.LoadDataTemplate)
+                RowCell = new DataTemplate(new RowCellTemplate { parentValues = parents, root = this }.LoadDataTemplate),
+                DoubleTextCell = new DataTemplate(new DoubleTextCellTemplate { parentValues = parents, root = this }.LoadDataTemplate),
+                DisabledImageCell = _disabledImageCellTemplate,
+                DoubleRowTextWithColorCell = new DataTemplate(new DoubleRowTextWithColorCellTemplate { parentValues = parents, root = this }.LoadDataTemplate)
             };
             Resources["DRLayout"] = new ControlTemplate(LoadDRLayoutTemplate);
         }
 
-        private sealed partial class k
+        private sealed partial class HeaderCellTemplate
         {
             /// <summary>
             /// Builds a header cell for a list, with a large title centred above a smaller
@@ -153,12 +153,12 @@ namespace RalteLor.Mobile.Views
             }
         }
 
-        private sealed partial class n
+        private sealed partial class DoubleTextCellTemplate
         {
             internal object[] parentValues;
             internal App root;
 
-            public n()
+            public DoubleTextCellTemplate()
             {
             }
         }

@@ -15,7 +15,7 @@ namespace RalteLor.Mobile.Views
         /// The factory runs once per created cell, so each row gets its own layout, image and
         /// label. Bindings resolve against the row's item, which must expose IconSrc and Title.
         /// </summary>
-        private readonly DataTemplate _loadDataTemplate = new DataTemplate(() =>
+        private readonly DataTemplate _disabledImageCellTemplate = new DataTemplate(() =>
         {
             // A fixed 80 row height keeps rows uniform.
             var stackLayout = new StackLayout
