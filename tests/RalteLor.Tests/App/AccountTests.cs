@@ -4,12 +4,12 @@ using Xunit;
 namespace RalteLor.Tests.App
 {
     /// <summary>
-    /// J1–J6: start and resume, log in, SMS consent, forgotten password, register, log out.
+    /// Start and resume, log in, SMS consent, forgotten password, register, log out.
     /// </summary>
     public class AccountTests : AppTest
     {
         [Fact]
-        public void J1_after_a_login_a_relaunch_goes_straight_home()
+        public void After_a_login_a_relaunch_goes_straight_home()
         {
             Assert.Contains("== WelcomePage ==", Screen);
             LogInToHome();
@@ -21,7 +21,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J2_a_wrong_password_shows_the_apps_message_and_the_right_one_logs_in()
+        public void A_wrong_password_shows_the_apps_message_and_the_right_one_logs_in()
         {
             LogIn(password: "wrong");
             WaitFor("Incorrect username or password. Please try again.");
@@ -33,7 +33,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J3_consent_to_texts_is_saved_and_not_asked_again()
+        public void Consent_to_texts_is_saved_and_not_asked_again()
         {
             LogIn();
             WaitFor("Get text notifications!");
@@ -51,7 +51,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J4_a_mailed_temporary_password_sets_a_new_one_and_a_wrong_one_is_refused()
+        public void A_mailed_temporary_password_sets_a_new_one_and_a_wrong_one_is_refused()
         {
             Run("tap LOG IN");
             Run("tap Get help signing in.");
@@ -75,7 +75,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J5_a_utility_customer_registers_and_is_logged_in()
+        public void A_utility_customer_registers_and_is_logged_in()
         {
             StartRegistration("ben@example.com", "My utility company");
             WaitFor("Select your Time Zone");
@@ -83,7 +83,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J5_a_business_registers_with_its_quick_key()
+        public void A_business_registers_with_its_quick_key()
         {
             StartRegistration("dan@acme.example", "Other");
             Run("type QuickKey 48213");
@@ -93,7 +93,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J5_an_unknown_quick_key_asks_for_the_registration_key_and_a_used_key_is_refused()
+        public void An_unknown_quick_key_asks_for_the_registration_key_and_a_used_key_is_refused()
         {
             StartRegistration("dan@acme.example", "Other");
             Run("type QuickKey 11111");
@@ -112,14 +112,14 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J5_a_wrong_verification_code_is_refused()
+        public void A_wrong_verification_code_is_refused()
         {
             StartRegistration("ben@example.com", "My utility company", "ZZZZZZ");
             WaitFor("Invalid code. Please try again or contact support for assistance.");
         }
 
         [Fact]
-        public void J6_log_out_returns_to_the_welcome_page_and_forgets_the_login()
+        public void Log_out_returns_to_the_welcome_page_and_forgets_the_login()
         {
             LogInToHome();
             OpenFromMenu("Logout");

@@ -4,7 +4,7 @@ using Xunit;
 namespace RalteLor.Tests.App
 {
     /// <summary>
-    /// J17–J19: add a modlet over its own Wi-Fi, troubleshoot one that did not connect, pair a
+    /// Add a modlet over its own Wi-Fi, troubleshoot one that did not connect, pair a
     /// thermostat remote. The plug's setup network is "modletBN_…"; it sees HomeNet (sunflower42).
     /// </summary>
     public class CommissioningTests : AppTest
@@ -12,7 +12,7 @@ namespace RalteLor.Tests.App
         private const string PlugWifi = "modletBN_WiFi_7D15";
 
         [Fact]
-        public void J17_a_new_modlet_joins_the_home_network_and_its_new_device_shows_on_the_devices_tab()
+        public void A_new_modlet_joins_the_home_network_and_its_new_device_shows_on_the_devices_tab()
         {
             LogInToHome();
             JoinPlugAndSubmit("sunflower42");
@@ -46,7 +46,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J17_a_type_tapped_before_the_new_type_page_is_opened_and_left_stays_picked()
+        public void A_type_tapped_before_the_new_type_page_is_opened_and_left_stays_picked()
         {
             LogInToHome();
             JoinPlugAndSubmit("sunflower42");
@@ -71,7 +71,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J17_J19_a_known_modlet_rejoins_and_pairs_the_remote_near_it()
+        public void A_known_modlet_rejoins_and_pairs_the_remote_near_it()
         {
             Change(s =>
             {
@@ -95,7 +95,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J17_off_the_plugs_wifi_the_app_asks_to_join_it()
+        public void Off_the_plugs_wifi_the_app_asks_to_join_it()
         {
             LogInToHome();
             Run("wifi HomeNet");
@@ -109,7 +109,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J18_a_wrong_wifi_password_leads_to_troubleshooting_and_starting_again_succeeds()
+        public void A_wrong_wifi_password_leads_to_troubleshooting_and_starting_again_succeeds()
         {
             LogInToHome();
             JoinPlugAndSubmit("sunflower24");
@@ -132,7 +132,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J19_no_remote_near_the_modlet_leads_to_page_9_whose_try_again_starts_over()
+        public void No_remote_near_the_modlet_leads_to_page_9_whose_try_again_starts_over()
         {
             Change(s => s.FindAccount(Email).FindModlet(503).Thermostat = null);
             LogInToHome();

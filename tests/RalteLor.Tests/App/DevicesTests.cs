@@ -4,12 +4,12 @@ using Xunit;
 namespace RalteLor.Tests.App
 {
     /// <summary>
-    /// J7–J16 and J30: the Devices tab, a device's settings pages and the demand-response opt-out.
+    /// The Devices tab, a device's settings pages and the demand-response opt-out.
     /// </summary>
     public class DevicesTests : AppTest
     {
         [Fact]
-        public void J7_the_list_shows_each_devices_state_and_a_pull_refreshes_it()
+        public void The_list_shows_each_devices_state_and_a_pull_refreshes_it()
         {
             LogInToHome();
             var screen = Screen;
@@ -25,7 +25,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J8_a_toggle_switches_the_device_on_and_off()
+        public void A_toggle_switches_the_device_on_and_off()
         {
             LogInToHome();
             Run("toggle Living Room TV");
@@ -37,7 +37,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J8_a_switch_the_server_refuses_shows_changes_not_saved()
+        public void A_switch_the_server_refuses_shows_changes_not_saved()
         {
             LogInToHome();
             Change(s => s.FindAccount(Email).FindModlet(502).Online = false);
@@ -48,7 +48,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J9_the_dial_sets_the_target_in_the_users_unit()
+        public void The_dial_sets_the_target_in_the_users_unit()
         {
             Change(s => s.FindAccount(Email).TemperatureUnit = "C");
             LogInToHome();
@@ -65,7 +65,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J9_the_dial_is_refused_for_an_opted_in_device_while_an_event_runs()
+        public void The_dial_is_refused_for_an_opted_in_device_while_an_event_runs()
         {
             Change(s => s.DemandResponse.StartUtc = DateTime.UtcNow.AddMinutes(-30));
             LogInToHome();
@@ -77,7 +77,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J10_an_offline_device_leads_to_its_settings_support_and_reconnecting()
+        public void An_offline_device_leads_to_its_settings_support_and_reconnecting()
         {
             LogInToHome();
             Run("tap Dehumidifier");
@@ -97,7 +97,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J11_a_device_is_renamed_with_its_brand_and_model()
+        public void A_device_is_renamed_with_its_brand_and_model()
         {
             LogInToHome();
             OpenSettings("Bedroom AC");
@@ -111,7 +111,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J11_a_name_the_server_refuses_shows_changes_not_saved()
+        public void A_name_the_server_refuses_shows_changes_not_saved()
         {
             LogInToHome();
             OpenSettings("Bedroom AC");
@@ -123,7 +123,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J12_a_device_is_connected_to_a_modlet_and_disconnected()
+        public void A_device_is_connected_to_a_modlet_and_disconnected()
         {
             LogInToHome();
             Run("tap Guest Room AC");
@@ -147,7 +147,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J13_a_device_moves_to_another_location()
+        public void A_device_moves_to_another_location()
         {
             LogInToHome();
             OpenSettings("Bedroom AC");
@@ -162,7 +162,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J14_a_device_gets_a_new_custom_type()
+        public void A_device_gets_a_new_custom_type()
         {
             LogInToHome();
             OpenSettings("Bedroom AC");
@@ -181,7 +181,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J15_a_device_is_put_on_a_schedule_and_taken_off()
+        public void A_device_is_put_on_a_schedule_and_taken_off()
         {
             LogInToHome();
             OpenSettings("Bedroom AC");
@@ -200,7 +200,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J16_a_device_is_deleted()
+        public void A_device_is_deleted()
         {
             LogInToHome();
             OpenSettings("Living Room TV");
@@ -212,7 +212,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J30_devices_are_opted_out_from_the_banner_on_the_devices_tab()
+        public void Devices_are_opted_out_from_the_banner_on_the_devices_tab()
         {
             LogInToHome();
             Run("tap DRBannerLabel");
@@ -228,7 +228,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J30_a_device_is_opted_out_of_a_running_event_from_another_tab()
+        public void A_device_is_opted_out_of_a_running_event_from_another_tab()
         {
             Change(s => s.DemandResponse.StartUtc = DateTime.UtcNow.AddMinutes(-30));
             LogInToHome();

@@ -9,7 +9,7 @@ using Xunit;
 namespace RalteLor.Tests.App
 {
     /// <summary>
-    /// J20–J21: the Summary and Usage tabs, from the usage the backend computes for the devices.
+    /// The Summary and Usage tabs, from the usage the backend computes for the devices.
     /// </summary>
     public class EnergyTests : AppTest
     {
@@ -19,7 +19,7 @@ namespace RalteLor.Tests.App
         private static string Day(DateTime d) => $"{d:MMM} {d.Day}, {d.Year}";
 
         [Fact]
-        public void J20_the_summary_shows_the_weeks_and_months_usage_savings_and_cost_at_the_users_price_and_the_hog()
+        public void The_summary_shows_the_weeks_and_months_usage_savings_and_cost_at_the_users_price_and_the_hog()
         {
             Change(s => s.FindAccount(Email).Settings.ElectricityPrice = 0.25);
             LogInToHome();
@@ -53,7 +53,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J20_without_internet_the_summary_shows_its_notice()
+        public void Without_internet_the_summary_shows_its_notice()
         {
             LogInToHome();
             Run("offline");
@@ -65,7 +65,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J21_the_usage_charts_add_up_the_included_devices_and_a_tap_leaves_one_out_or_takes_it_back()
+        public void The_usage_charts_add_up_the_included_devices_and_a_tap_leaves_one_out_or_takes_it_back()
         {
             LogInToHome();
             Run("tap Usage");

@@ -3,7 +3,7 @@ using Xunit;
 namespace RalteLor.Tests.App
 {
     /// <summary>
-    /// J27–J29 and J33: the Rewards tab, its activity history, redeeming a reward, the
+    /// The Rewards tab, its activity history, redeeming a reward, the
     /// demand-response banner on every tab, and the background refresh of cached data.
     /// </summary>
     public class RewardsTests : AppTest
@@ -11,7 +11,7 @@ namespace RalteLor.Tests.App
         private static readonly string[] Tabs = { "Devices", "Summary", "Usage", "Schedules", "Rewards" };
 
         [Fact]
-        public void J27_the_rewards_tab_shows_the_points_and_the_next_event_under_its_own_status_bar()
+        public void The_rewards_tab_shows_the_points_and_the_next_event_under_its_own_status_bar()
         {
             LogInToHome();
             Assert.Contains("[status bar #FF7BAD37]", Screen);
@@ -27,7 +27,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J27_an_account_without_a_rewards_program_has_no_rewards_tab()
+        public void An_account_without_a_rewards_program_has_no_rewards_tab()
         {
             Change(s => s.FindAccount(Email).RewardsProgram = null);
             LogInToHome();
@@ -35,7 +35,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J28_the_activity_history_lists_the_accounts_activities_newest_first()
+        public void The_activity_history_lists_the_accounts_activities_newest_first()
         {
             LogInToHome();
             Run("tap Rewards");
@@ -46,7 +46,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J29_a_gift_card_is_redeemed_with_the_password_and_the_new_balance_is_shown()
+        public void A_gift_card_is_redeemed_with_the_password_and_the_new_balance_is_shown()
         {
             ChooseAmazonCard("20");
             WaitFor("ann@example.com");
@@ -66,7 +66,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J29_a_card_listing_its_larger_amount_first_redeems_the_smallest_amount_it_shows_first()
+        public void A_card_listing_its_larger_amount_first_redeems_the_smallest_amount_it_shows_first()
         {
             Change(s => s.Catalog.GiftCards.Find(b => b.Name == "Home Depot").Rewards.Reverse());
             LogInToHome();
@@ -85,7 +85,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J29_points_spent_elsewhere_since_the_balance_was_shown_get_the_apps_alert()
+        public void Points_spent_elsewhere_since_the_balance_was_shown_get_the_apps_alert()
         {
             ChooseAmazonCard("25");
             Change(s => s.FindAccount(Email).Points = 3000);
@@ -125,7 +125,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J33_the_refresh_timer_marks_cached_data_stale_and_is_stopped_while_the_app_sleeps()
+        public void The_refresh_timer_marks_cached_data_stale_and_is_stopped_while_the_app_sleeps()
         {
             LogInToHome();
             Run("tap Rewards");

@@ -4,7 +4,7 @@ using Xunit;
 namespace RalteLor.Tests.App
 {
     /// <summary>
-    /// J22–J26: the Schedules tab and its pages, against the schedules the backend keeps.
+    /// The Schedules tab and its pages, against the schedules the backend keeps.
     /// </summary>
     public class SchedulesTests : AppTest
     {
@@ -27,7 +27,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J22_the_list_switches_turn_schedules_and_their_pet_mode_on_and_off()
+        public void The_list_switches_turn_schedules_and_their_pet_mode_on_and_off()
         {
             OpenSchedules();
 
@@ -44,7 +44,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J23_a_custom_schedule_with_a_time_span_a_name_an_end_date_and_a_device_is_listed()
+        public void A_custom_schedule_with_a_time_span_a_name_an_end_date_and_a_device_is_listed()
         {
             OpenSchedules();
             var end = DateTime.Today.AddMonths(6);
@@ -71,7 +71,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J24_a_schedules_time_span_name_and_devices_are_edited()
+        public void A_schedules_time_span_name_and_devices_are_edited()
         {
             OpenSchedules();
 
@@ -105,7 +105,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J25_a_deleted_schedule_leaves_the_list_and_the_server()
+        public void A_deleted_schedule_leaves_the_list_and_the_server()
         {
             OpenSchedules();
 
@@ -121,7 +121,7 @@ namespace RalteLor.Tests.App
         [Theory]
         [InlineData("F", "80", "72", "84", "70")]
         [InlineData("C", "27", "22", "29", "21")]
-        public void J26_pet_mode_temperatures_are_set_on_the_dial_in_the_preferred_unit_and_kept_in_F(string unit, string pet, string user, string newPet, string newUser)
+        public void Pet_mode_temperatures_are_set_on_the_dial_in_the_preferred_unit_and_kept_in_F(string unit, string pet, string user, string newPet, string newUser)
         {
             Change(s => s.FindAccount(Email).TemperatureUnit = unit);
             OpenSchedules();

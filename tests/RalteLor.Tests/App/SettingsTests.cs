@@ -4,12 +4,12 @@ using Xunit;
 namespace RalteLor.Tests.App
 {
     /// <summary>
-    /// J31 and J32: the settings page and the support page of the side menu.
+    /// The settings page and the support page of the side menu.
     /// </summary>
     public class SettingsTests : AppTest
     {
         [Fact]
-        public void J31_the_unit_and_the_price_are_saved_and_read_back_and_the_agreement_opens()
+        public void The_unit_and_the_price_are_saved_and_read_back_and_the_agreement_opens()
         {
             LogInToHome();
             OpenFromMenu("Settings");
@@ -35,7 +35,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J31_a_price_that_is_not_a_number_is_refused()
+        public void A_price_that_is_not_a_number_is_refused()
         {
             LogInToHome();
             OpenFromMenu("Settings");
@@ -46,7 +46,7 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
-        public void J32_support_opens_the_phone_mail_and_web_links_and_an_offline_modlet_leads_there()
+        public void Support_opens_the_phone_mail_and_web_links_and_an_offline_modlet_leads_there()
         {
             LogInToHome();
             OpenFromMenu("Support");
