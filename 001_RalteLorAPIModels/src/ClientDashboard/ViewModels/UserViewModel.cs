@@ -4,20 +4,20 @@ namespace RalteLor.API.Models.ClientDashboard.ViewModels
     {
         #region Properties
 
-        public static string Email { get; set; }
-        public static bool IsPersistent { get; set; }
-        public static string AccessToken { get; set; }
-        public static string Firstname { get; set; }
-        public static string Lastname { get; set; }
-        public static string ProgramName { get; set; }
-        public static string CompanyName { get; set; }
-        public static bool IsAdmin { get; set; }
-        public static bool IsReadOnlyAdmin { get; set; }
-        public static string City { get; set; }
-        public static string ZipCode { get; set; }
-        public static string Latitude { get; set; }
-        public static string Longitude { get; set; }
-        public static string Permissions { get; set; }
+        public string Email { get; set; }
+        public bool IsPersistent { get; set; }
+        public string AccessToken { get; set; }
+        public string Firstname { get; set; }
+        public string Lastname { get; set; }
+        public string ProgramName { get; set; }
+        public string CompanyName { get; set; }
+        public bool IsAdmin { get; set; }
+        public bool IsReadOnlyAdmin { get; set; }
+        public string City { get; set; }
+        public string ZipCode { get; set; }
+        public string Latitude { get; set; }
+        public string Longitude { get; set; }
+        public string Permissions { get; set; }
 
         #endregion
     }
