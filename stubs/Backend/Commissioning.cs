@@ -155,7 +155,7 @@ internal static partial class Api
             HWVersion = plug.HwVersion,
             FWVersion = plug.FwVersion,
             IsOTA = true,
-            LocationId = (short?)location?.Id,
+            LocationId = location?.Id,
             LocationName = location?.Name,
             MacAddress = plug.CloudMac,
             CreatedAt = c.Now,
@@ -173,7 +173,7 @@ internal static partial class Api
                 Name = d.Name,
                 BrandName = d.Brand ?? "",
                 ModelName = d.Model ?? "",
-                LocationId = (short?)a.FindModlet(d.ModletId)?.LocationId,
+                LocationId = a.FindModlet(d.ModletId)?.LocationId,
                 AssociatedModlet = a.FindModlet(d.ModletId)?.Mac,
                 ApplianceTypeId = (short?)FindDeviceType(c.State, a, d.Type)?.Id,
                 ApplianceTypeName = d.Type

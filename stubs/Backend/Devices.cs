@@ -116,7 +116,7 @@ internal static partial class Api
                 IsOTA = m.Online,
                 IsOverridden = false,
                 LastReadingTime = seen,
-                LocationId = (short?)(location?.Id ?? 0),
+                LocationId = location?.Id ?? 0,
                 LocationName = location?.Name ?? "",
                 MacAddress = m.Mac,
                 ModletChannels = Enumerable.Range(1, m.Channels).Select(p =>

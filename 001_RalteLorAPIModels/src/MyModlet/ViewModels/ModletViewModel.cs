@@ -29,7 +29,7 @@ namespace RalteLor.API.Models.MyModlet.ViewModels
         /// null.
         /// </summary>
         [JsonProperty("locationId"), JsonRequired]
-        public short? LocationId { get; set; }
+        public int? LocationId { get; set; }
 
         [JsonProperty("locationName"), JsonRequired]
         public string LocationName { get; set; }

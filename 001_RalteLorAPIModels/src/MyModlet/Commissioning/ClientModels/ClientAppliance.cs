@@ -24,7 +24,7 @@ namespace RalteLor.API.Models.MyModlet.Commissioning.ClientModels
         /// Nullable, so an appliance may have no location.
         /// </summary>
         [JsonProperty("locationId")]
-        public short? LocationId { get; set; }
+        public int? LocationId { get; set; }
 
         [JsonProperty("associatedModlet")]
         public string AssociatedModlet { get; set; } // Will be null or MacAddress formatted as hex string (e.g., 00:13:A2:00:40:A6:85:88)

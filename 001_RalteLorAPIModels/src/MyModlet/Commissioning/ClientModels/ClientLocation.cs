@@ -3,7 +3,7 @@ using Newtonsoft.Json;
 namespace RalteLor.API.Models.MyModlet.Commissioning.ClientModels
 {
     /// <summary>
-    /// Location sent by the client; both fields are ints.
+    /// Location sent by the client: its address id and its nickname, a name such as a room's.
     /// </summary>
     public class ClientLocation
     {
@@ -11,6 +11,6 @@ namespace RalteLor.API.Models.MyModlet.Commissioning.ClientModels
         public int AddressId;
 
         [JsonProperty("nickname")]
-        public int Nickname;
+        public string Nickname;
     }
 }

@@ -35,7 +35,7 @@ namespace RalteLor.API.Models.MyModlet.Commissioning.ClientModels
         /// Nullable, so a modlet may have no location.
         /// </summary>
         [JsonProperty("locationId")]
-        public short? LocationId { get; set; }
+        public int? LocationId { get; set; }
 
         [JsonProperty("locationName")]
         public string LocationName { get; set; }

@@ -9,10 +9,10 @@ namespace RalteLor.API.Models.MyModlet.Location.Requests
     public class Create
     {
         /// <summary>
-        /// Here the id is a short, whereas the update request uses an int.
+        /// The id is an int, as in the update request.
         /// </summary>
         [JsonProperty("locationId")]
-        public short LocationId { get; set; }
+        public int LocationId { get; set; }
 
         [JsonProperty("locationName")]
         public string LocationName { get; set; }

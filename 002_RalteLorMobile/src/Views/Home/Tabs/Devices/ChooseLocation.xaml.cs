@@ -139,9 +139,8 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Devices
                 _submitButtonActive = true;
 
                 // Only the smart-AC modlet is updated here, so this assumes the device has a
-                // smartACVM with a Modlet; the Id is narrowed to short, so an Id outside the short
-                // range would wrap.
-                _device.smartACVM.Modlet.LocationId = (short)_locations[_selectedIndex].Id;
+                // smartACVM with a Modlet.
+                _device.smartACVM.Modlet.LocationId = _locations[_selectedIndex].Id;
                 _device.smartACVM.Modlet.LocationName = _locations[_selectedIndex].Name;
               
                 if (await UpdateLocation())
