@@ -19,7 +19,7 @@ namespace RalteLor.API.Models.SQS
 			switch (triggeredMessage)
 			{
 				case TriggeredMessageType.SetThermostatState: return UserMessageType.DeviceOnOff;
-				case TriggeredMessageType.SetThermostatTargetTemp: return UserMessageType.IndoorTempChanged;
+				case TriggeredMessageType.SetThermostatTargetTemp: return UserMessageType.SetTempChanged;
 				default: return UserMessageType.None;
 			}
 		}

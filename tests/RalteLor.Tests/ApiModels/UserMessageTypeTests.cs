@@ -7,13 +7,14 @@ namespace RalteLor.Tests.ApiModels
     public class UserMessageTypeTests
     {
         [Fact]
-        public void A_thermostat_state_trigger_tells_the_user_the_device_switched()
+        public void Thermostat_triggers_tell_the_user_the_device_switched_or_its_set_temperature_changed()
         {
             var types = new UserMessageTypeClass();
             var type = types.TriggeredMessageToUserMessageType(TriggeredMessageType.SetThermostatState);
 
             Assert.Equal(UserMessageType.DeviceOnOff, type);
             Assert.True(types.IsUserMessage(type));
+            Assert.Equal(UserMessageType.SetTempChanged, types.TriggeredMessageToUserMessageType(TriggeredMessageType.SetThermostatTargetTemp));
         }
 
         [Fact]
