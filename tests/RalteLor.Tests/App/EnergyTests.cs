@@ -77,11 +77,14 @@ namespace RalteLor.Tests.App
             var ac = data.EnergyUsage.Single(d => d.DeviceName == "Window AC").Plot.Where(r => r.EpochSecondsUTC >= now - 604800)
                 .ToDictionary(r => DateTimeOffset.FromUnixTimeSeconds(r.EpochSecondsUTC).DayOfWeek.ToString().Substring(0, 3).ToUpperInvariant(), r => r.Power);
             var all = Series(page, "This Week");
+            var figures = Figures(Screen, "Window AC");
 
             Run("tap Window AC");
             Assert.Contains("[0] Label#deviceNameLabel: Window AC", Screen);
             var without = Series(page, "This Week");
             Assert.All(all, p => Assert.Equal(p.Value - ac[p.Key], without[p.Key], 0.01));
+            // Leaving a device out of the chart leaves its own power and energy as they were.
+            Assert.Equal(figures, Figures(Screen, "Window AC"));
 
             Run("tap Window AC");
             Assert.Contains("[0] Image#checkImage: icon_check | Label#deviceNameLabel: Window AC", Screen);
@@ -94,12 +97,33 @@ namespace RalteLor.Tests.App
         }
 
         [Fact]
+        public void The_usage_tab_appearing_again_while_it_loads_shows_each_device_once()
+        {
+            LogInToHome();
+            Run("tap Usage");
+            WaitFor("All Devices");
+            var page = (UsagePage)Phone.CurrentPage;
+
+            // A tab switch or a resume while the refreshed usage is still on its way.
+            page.AppService.EnergyUsageService.EnergyUsageNeedsUpdating = true;
+            page.OnTabAppearing();
+            page.OnTabAppearing();
+            var screen = Run("screen");
+
+            Assert.DoesNotContain("!! the app threw", screen);
+            Assert.Single(screen.Split('\n'), l => l.Contains("deviceNameLabel: Window AC |"));
+        }
+
+        [Fact]
         public void A_week_starts_at_midnight_of_the_sunday_on_or_before_the_day()
         {
             Assert.Equal(new DateTime(2026, 12, 13), new DateTime(2026, 12, 13, 22, 5, 0).StartOfWeek(DayOfWeek.Sunday));
             Assert.Equal(new DateTime(2026, 12, 13), new DateTime(2026, 12, 19, 23, 59, 0).StartOfWeek(DayOfWeek.Sunday));
             Assert.Equal(new DateTime(2024, 12, 29), new DateTime(2025, 1, 1).StartOfWeek(DayOfWeek.Sunday));
         }
+
+        private static string Figures(string screen, string device) =>
+            screen.Split('\n').Single(l => l.Contains($"deviceNameLabel: {device} |")).Split("Label#avgPowerLabel").Last();
 
         private static Dictionary<string, double> Series(UsagePage page, string label) =>
             Touch.Walk(page).OfType<SfChart>().Single().Series.Single(s => s.Label == label).Points()

@@ -82,12 +82,12 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Usage
             {
                 foreach (var device in _energyUsageSummary.EnergyUsage)
                 {
-                    // Dictionary.Add throws on a repeated DeviceId. The third map also throws on a
-                    // repeated DeviceName, so device names must be unique for the name-to-id
-                    // lookup in ToggleDevice to work.
-                    _deviceReadingsDict.Add(device.DeviceId, device.Plot);
-                    _devicesToInclude.Add(device.DeviceId, device.DeviceName);
-                    _deviceNameDeviceIdPair.Add(device.DeviceName, device.DeviceId);
+                    // Set by key, so a load that finishes after the tab appeared again fills the
+                    // maps the newer load made without throwing on the ids it already put there.
+                    // Device names must be unique for the name-to-id lookup in ToggleDevice.
+                    _deviceReadingsDict[device.DeviceId] = device.Plot;
+                    _devicesToInclude[device.DeviceId] = device.DeviceName;
+                    _deviceNameDeviceIdPair[device.DeviceName] = device.DeviceId;
                 }
             }
 
@@ -143,10 +143,10 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Usage
 
                         var allDeviceReadings = device.Value;
                         // The window constants are seconds: 604800 is 7 days, 1209600 is 14 days.
-                        // A reading exactly 7 days old matches this line's >= and is excluded by
-                        // the strict < on the next line, so it counts as this week only.
-                        var thisWeekReadings = allDeviceReadings.Where(x => x.EpochSecondsUTC >= _unixTimeNow - 604800).ToList();
-                        var lastWeekReadings = allDeviceReadings.Where(x => x.EpochSecondsUTC > _unixTimeNow - 1209600 && x.EpochSecondsUTC < _unixTimeNow - 604800).ToList();
+                        // A reading exactly 7 days old falls on today's weekday, so it counts as
+                        // last week only and is not added into today's point.
+                        var thisWeekReadings = allDeviceReadings.Where(x => x.EpochSecondsUTC > _unixTimeNow - 604800).ToList();
+                        var lastWeekReadings = allDeviceReadings.Where(x => x.EpochSecondsUTC > _unixTimeNow - 1209600 && x.EpochSecondsUTC <= _unixTimeNow - 604800).ToList();
 
                         foreach (var deviceDataPoint in thisWeekReadings)
                         {
@@ -173,15 +173,15 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Usage
                             }
                         }
 
-                        // Last-week readings feed this device's totals and the chart only when the
-                        // device is included. This-week readings above always feed the totals.
-                        if (includeDevice)
+                        // Last-week readings, like this week's above, always feed this device's
+                        // totals, and feed the chart only when the device is included.
+                        foreach (var deviceDataPoint in lastWeekReadings)
                         {
-                            foreach (var deviceDataPoint in lastWeekReadings)
-                            {
-                                deviceEnergyConsumption += deviceDataPoint.Power;
-                                deviceAvgEnegery += (deviceDataPoint.Power / 1000) * 24;
+                            deviceEnergyConsumption += deviceDataPoint.Power;
+                            deviceAvgEnegery += (deviceDataPoint.Power / 1000) * 24;
 
+                            if (includeDevice)
+                            {
                                 var viewModel = new EnergyUsageChartViewModel(deviceDataPoint);
                                 EnergyUsageChartViewModel readingInList = _lastWeekUsage.Where(x => x.DayOfWeek == viewModel.DayOfWeek).FirstOrDefault();
                                 if (readingInList == null)
@@ -192,7 +192,7 @@ namespace RalteLor.Mobile.Views.Home.Tabs.Usage
                                 {
                                     readingInList.Power += viewModel.Power;
                                 }
-                            }                            
+                            }
                         }
 
                         double deviceAvgPower = 0;
