@@ -53,12 +53,12 @@ namespace RalteLor.Mobile.Services
         }
 
         /// <summary>
-        /// Fetched once per service instance. An empty or failed response still caches an empty
-        /// list, so it is never retried.
+        /// Fetched once per service instance. An empty or failed response leaves the cached list
+        /// empty, so the next call fetches again.
         /// </summary>
         public async Task<List<string>> TimeZones()
         {
-            if (_timeZones == null)
+            if (_timeZones == null || _timeZones.Count == 0)
             {
                 _timeZones = new List<string>();
                 var tzResponse = await GetTimeZones();

@@ -88,7 +88,14 @@ namespace RalteLor.Tests.App
             StartRegistration("dan@acme.example", "Other");
             Run("type QuickKey 48213");
             Run("tap NEXT");
+            // Time zones that could not load offline load once the phone is back online.
+            Run("offline");
             EnterDetails();
+            Assert.Contains("Picker#Dropdown: \n", Screen);
+            Run("online");
+            Run("back");
+            Run("tap NEXT");
+            WaitFor("Picker#Dropdown: Eastern Standard Time");
             FinishRegistration();
         }
 

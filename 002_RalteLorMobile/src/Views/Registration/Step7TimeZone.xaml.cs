@@ -1,5 +1,6 @@
 using RalteLor.Mobile.Services;
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -62,7 +63,16 @@ namespace RalteLor.Mobile.Views.Registration
 
             int estIndex = -1;
 
-            var timezones = await _appService.RegistrationService.TimeZones();
+            // A failed load leaves the list empty, so the spinner still hides below.
+            var timezones = new List<string>();
+            try
+            {
+                timezones = await _appService.RegistrationService.TimeZones();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("Error -- Step7TimeZone -- " + ex.Message);
+            }
 
             for (int i = 0; i < timezones.Count; i++)
             {
