@@ -179,8 +179,8 @@ namespace RalteLor.Mobile.Services
         #region Device Types
         /// <summary>
         /// Returns the cached device types, merged from defaults and user-defined types and sorted
-        /// by name. On an error response the cache is left empty and the flag stays as it was, so
-        /// the empty list is returned and the next call retries only if the flag is already set.
+        /// by name. On an error response the cache is left empty and the flag stays set, so the
+        /// empty list is returned and the next call fetches again.
         /// </summary>
         public async Task<List<DeviceTypeViewModel>> DeviceTypes()
         {
